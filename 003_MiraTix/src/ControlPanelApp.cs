@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Configuration;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Net;
@@ -48,9 +49,9 @@ namespace MiraTix
 				try
 				{
 					locatorClient = new UdpClient();
-					// 0xffffffff is the limited broadcast address 255.255.255.255. Connecting to
+					// The locator address comes from the LocatorAddress setting. Connecting to
 					// it lets search() call Send without an endpoint.
-					IPAddress bcast = new IPAddress(0xffffffff);
+					IPAddress bcast = IPAddress.Parse(ConfigurationManager.AppSettings["LocatorAddress"]);
 					IPEndPoint locateIn = new IPEndPoint(bcast, 52362);
 					locatorClient.Connect(locateIn);
 					locatorport = 52363;
