@@ -8,7 +8,7 @@ namespace MiraTix.Tests
 	// The two console tools, run as their exes run under mono, on strong-named assemblies made here.
 	public class GacToolTests
 	{
-		static readonly string bin = Path.GetDirectoryName(typeof(GacToolTests).Assembly.Location);
+		static readonly string bin = Path.GetDirectoryName(new Uri(typeof(GacToolTests).Assembly.CodeBase).LocalPath);
 
 		static string Run(string file, string args, string dir = null)
 		{

@@ -50,7 +50,7 @@ namespace MiraTix.Tests
 			{
 				Thread.Sleep(100);
 				Form[] forms;
-				try { forms = new Form[Application.OpenForms.Count]; Application.OpenForms.CopyTo(forms, 0); }
+				try { forms = new Form[Application.OpenForms.Count]; ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0); }
 				catch (Exception) { continue; }
 				foreach (Form f in forms)
 				{

@@ -3323,9 +3323,9 @@ namespace MiraTix
 			{
 				try
 				{
-					// This runs once per form. Timers and counters start disabled, and the timer
-					// clock is set by hardware version. A failure is only logged and initSuccess
-					// still becomes true, so it is not retried.
+					// This runs on the first pass. Timers and counters start disabled, and the
+					// timer clock is set by hardware version. A failure is only logged and is not
+					// retried.
 					TimerCounter tc = new TimerCounter(ourU3.ljhandle, 3);
 					tc.timerCounterConfig(0, new bool[] { false, false }, 4);
 					tc.timerClock((int)((ourU3.hardwareversion > 1.2) ? LabJack.LabJackUD.LJUD.TIMERCLOCKS.MHZ48 : LabJack.LabJackUD.LJUD.TIMERCLOCKS.MHZ24), 1);
@@ -3334,7 +3334,6 @@ namespace MiraTix
 				{
 					System.Console.WriteLine("Turning off Timers/Counters error: " + ex.ToString());
 				}
-				initSuccess = true;
 			}
 
 			// The lock keeps these device transactions from interleaving with the reset threads
@@ -3345,7 +3344,11 @@ namespace MiraTix
 				// Each stage returns non-zero on failure, and the rest of this pass is skipped.
 				// The next timer tick starts a new pass.
 				if (this.setFlexibleIO() != 0) return;
-				if (this.addGetFlexibleIO() != 0) return;
+				// initSuccess turns true only after the first pass of addGetFlexibleIO, which
+				// reads the calibration constants while it is still false.
+				int flexibleIOError = this.addGetFlexibleIO();
+				initSuccess = true;
+				if (flexibleIOError != 0) return;
 				if (this.addGetCIOStates() != 0) return;
 				if (this.addGetTimerCounters() != 0) return;
 			}
@@ -3462,8 +3465,8 @@ namespace MiraTix
 								channumber = 31;
 							if (this.negChnlIndex[chan] == 1)
 							{
-								// Below 1.30 with DAC1 enabled, index 1 is already an AIN entry.
-								// It is handled by the "> 1" branch underneath, not here.
+								// Below 1.30 with DAC1 enabled, index 1 is already an AIN entry
+								// ("AIN0"). It is handled by the "> 0" branch underneath, not here.
 								if (hwVersion < 1.30 && !dac01CB.Checked)
 									channumber = 30;
 								else if (hwVersion >= 1.30)
@@ -3473,7 +3476,7 @@ namespace MiraTix
 							{
 								if (dac01CB.Checked)
 								{
-									if (this.negChnlIndex[chan] > 1)
+									if (this.negChnlIndex[chan] > 0)
 										channumber = this.negChnlIndex[chan] - 1;
 								}
 								else

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -707,7 +708,7 @@ namespace MiraTix
                 // of 1.15 is not reported as newer.
                 double versionDouble = Math.Round(u6Dev.firmwareversion, 2);
 
-                verURL = "http://files.vendor.example/versions/U6firmware.txt";
+                verURL = ConfigurationManager.AppSettings["VersionFilesUrl"] + "U6firmware.txt";
                 
                 WebClient wClient = new WebClient();
                 Stream stream = wClient.OpenRead(verURL);

@@ -7,6 +7,7 @@ using System.Net;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using System.Configuration;
 
 namespace MiraTix
 {
@@ -673,8 +674,8 @@ namespace MiraTix
             }
             try
             {
-                // The device is re-read after the write so that the panel reflects what was
-                // actually stored rather than what was typed.
+                // The device is re-read after the write, and the panel is then refilled from it,
+                // so that it shows what was actually stored rather than what was typed.
                 ourUE9.commConfig();
                 ourUE9.controlConfig();
             }
@@ -683,7 +684,7 @@ namespace MiraTix
                 setPanelError("Error Getting UE9 Info", exp.ToString());
             }
             displayUE9 = new UE9(ourUE9);
-            updatedistdev();
+            Invoke(new MethodInvoker(getUE9Info));
             // The confirmation appears only when at least one setting was written.
             if (ct > 0)
             {
@@ -1558,13 +1559,13 @@ namespace MiraTix
                 WebClient client = new WebClient();
                 
                 /*Control*/
-                Stream stream = client.OpenRead("http://files.vendor.example/versions/UE9control.txt");
+                Stream stream = client.OpenRead(ConfigurationManager.AppSettings["VersionFilesUrl"] + "UE9control.txt");
                 StreamReader reader = new StreamReader(stream);
                 contver = Convert.ToDouble(reader.ReadToEnd());
                 stream.Close();
 
                 /*Comm*/
-                stream = client.OpenRead("http://files.vendor.example/versions/UE9comm.txt");
+                stream = client.OpenRead(ConfigurationManager.AppSettings["VersionFilesUrl"] + "UE9comm.txt");
                 reader = new StreamReader(stream);
                 commver = Convert.ToDouble(reader.ReadToEnd());
                 stream.Close();
