@@ -21,6 +21,7 @@ namespace MiraTix.Tests
 			using (Process p = Process.Start(info))
 			{
 				p.StandardInput.WriteLine();
+				p.StandardInput.Close();
 				string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
 				Assert.True(p.WaitForExit(60000));
 				return output;

@@ -10,18 +10,39 @@ namespace MiraTix.Tests
 {
 	// The main window as the program starts it. One window serves the tests that search with UDP on, since its
 	// locator listener holds UDP port 52363 for the rest of the run.
-	public class MainFormTests
+	public class MainFormTests : IClassFixture<MainFormTests.Closer>
 	{
 		static MainForm shared;
 
-		// A home folder of its own (the settings file lives there), with the given settings file text, if any.
+		// Closes the shared window after the class's tests. Its locator listener is stopped first, with the
+		// message it shows then answered, so that nothing is left to stop while the test run unloads.
+		public class Closer : IDisposable
+		{
+			public void Dispose()
+			{
+				if (shared == null)
+					return;
+				Ui.Run(() =>
+				{
+					System.Threading.Thread listener = Ui.Get<System.Threading.Thread>(shared, "locatorThread");
+					using (Ui.Answer(CloseForm))
+					{
+						listener.Abort();
+						Assert.True(Ui.WaitFor(() => !listener.IsAlive));
+					}
+					shared.Close();
+				});
+			}
+		}
+
+		// The settings file where the program keeps it (the test command gives the run a home folder of its own),
+		// with the given text, or none.
 		static void Home(string settingsXml)
 		{
-			string home = Path.Combine(Path.GetTempPath(), "miratix-home-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(home);
-			Environment.SetEnvironmentVariable("HOME", home);
+			string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "LJCPSettings.xml");
+			File.Delete(file);
 			if (settingsXml != null)
-				File.WriteAllText(Path.Combine(home, "LJCPSettings.xml"), settingsXml);
+				File.WriteAllText(file, settingsXml);
 		}
 
 		static string SettingsXml(bool udp, bool usb, bool tcp, params string[] ips)
@@ -89,7 +110,9 @@ namespace MiraTix.Tests
 
 		static Control Select(MainForm f, params string[] path)
 		{
-			Ui.Get<TreeView>(f, "devicesTV").SelectedNode = Node(f, path);
+			TreeNode n = Node(f, path);
+			Assert.True(n != null, string.Join(" / ", path) + " is not in the tree");
+			Ui.Get<TreeView>(f, "devicesTV").SelectedNode = n;
 			Ui.Pump(100);
 			foreach (string panel in new[] { "labJackDefaultPanel", "ue9ConfigPanel", "u3ConfigPanel", "u6ConfigPanel" })
 				if (f.Controls.Contains(Ui.Get<Control>(f, panel)))
@@ -218,9 +241,10 @@ namespace MiraTix.Tests
 			{
 				Home(SettingsXml(false, true, false, "127.0.0.7"));
 				MainForm f = Start();
+				File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "LJCPSettings.xml"));
 				Ui.Call(f, "okbutton_Click", null, EventArgs.Empty);
 				Assert.True(f.IsDisposed);
-				string saved = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "LJCPSettings.xml"));
+				string saved = File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "LJCPSettings.xml"));
 				Assert.Contains("127.0.0.7", saved);
 
 				f = Start();

@@ -3083,8 +3083,9 @@ namespace MiraTix
 					closeForm();
 					return;
 				}
-				ChangesMade cmMadeGetValues = new ChangesMade();
-				cmMadeGetValues.ShowDialog();
+				// The notice is shown on the UI thread, like every other window of the form: a
+				// second window loop on this worker thread can hang or crash under Mono.
+				Invoke(new MethodInvoker(delegate { new ChangesMade().ShowDialog(); }));
 			}
 			catch(Exception ex)
 			{
@@ -3130,8 +3131,7 @@ namespace MiraTix
 					closeForm();
 					return;
 				}
-				ChangesMade cmMadeGFVals = new ChangesMade();
-				cmMadeGFVals.ShowDialog();
+				Invoke(new MethodInvoker(delegate { new ChangesMade().ShowDialog(); }));
 			}
 			catch(Exception ex)
 			{

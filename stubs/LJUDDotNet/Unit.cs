@@ -169,7 +169,7 @@ namespace LabJack.LabJackUD
 				return cal[11] + Noise(0.002);
 			if (channel < 0 || channel > 255)
 				throw new LabJackUDException(LJUD.ERROR.INVALID_CHANNEL);
-			if (channel < lines && output[channel])
+			if (Rec.Type == 3 && channel < lines && output[channel])
 				return state[channel] ? 3.3 : 0;
 			return 0.4 + 0.3 * (channel % 12) + Noise(0.0005);
 		}
