@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using LabJack.LabJackUD;
 using Xunit;
+using static MiraTix.Tests.Panels;
 
 namespace MiraTix.Tests
 {
@@ -41,25 +42,6 @@ namespace MiraTix.Tests
 			return panel;
 		}
 
-		static void Close(Control panel)
-		{
-			Form host = panel.FindForm();
-			host.Close();
-			host.Dispose();
-		}
-
-		static T C<T>(Control root, string name) where T : Control
-		{
-			T c = Ui.Find<T>(root, name);
-			Assert.True(c != null, "no control " + name);
-			return c;
-		}
-
-		static void Click(object target, string handler)
-		{
-			Ui.Call(target, handler, null, EventArgs.Empty);
-		}
-
 		static double LocalId(int handle)
 		{
 			double id = 0;
@@ -74,87 +56,6 @@ namespace MiraTix.Tests
 			LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.LOCALID, id, 0, 0);
 			LJUD.GoOne(handle);
 			LJUD.GetResult(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.LOCALID, ref id);
-		}
-
-		/// <summary>
-		/// Answers the dialogs the program opens: confirms AcceptChanges (or declines it), closes
-		/// ChangesMade, BeenReset and ErrorForm and counts them, and hands the windows a test drives
-		/// (test window, defaults window, timer/counter dialog) to the test's own code, then closes
-		/// them. A failure inside such code is kept and rethrown by Check.
-		/// </summary>
-		class Dialogs : IDisposable
-		{
-			public bool Accept = true;
-			public volatile int Accepted, Made, Reset, BeenReset;
-			public readonly List<string> Errors = new List<string>();
-			Exception failure;
-			readonly Dictionary<Type, Action<Form>> drivers = new Dictionary<Type, Action<Form>>();
-			readonly IDisposable answer;
-
-			public Dialogs()
-			{
-				answer = Ui.Answer(Handle);
-			}
-
-			public void Drive<T>(Action<T> drive) where T : Form
-			{
-				drivers[typeof(T)] = f => drive((T)f);
-			}
-
-			bool Handle(Form f)
-			{
-				Action<Form> drive;
-				if (drivers.TryGetValue(f.GetType(), out drive))
-				{
-					try { drive(f); }
-					catch (Exception e) { if (failure == null) failure = e; }
-					if (!f.IsDisposed) f.Close();
-					return true;
-				}
-				if (f is AcceptChanges)
-				{
-					((AcceptChanges)f).change = Accept;
-					Accepted++;
-					f.Close();
-					return true;
-				}
-				if (f is ChangesMade)
-				{
-					Made++;
-					f.Close();
-					return true;
-				}
-				if (f is BeenReset)
-				{
-					BeenReset++;
-					f.Close();
-					return true;
-				}
-				if (f is MiraTix.Reset)
-				{
-					Reset++;
-					Ui.Call(f, "rstbtn_Click", null, EventArgs.Empty);
-					return true;
-				}
-				if (f is ErrorForm)
-				{
-					lock (Errors) Errors.Add(f.Text);
-					f.Close();
-					return true;
-				}
-				return false;
-			}
-
-			public void Check()
-			{
-				if (failure != null)
-					throw new Exception("failed inside a dialog", failure);
-			}
-
-			public void Dispose()
-			{
-				answer.Dispose();
-			}
 		}
 
 		// ---------------------------------------------------------------- jobs
@@ -654,13 +555,5 @@ namespace MiraTix.Tests
 			return block;
 		}
 
-		/// <summary>Every text a window shows.</summary>
-		static string Texts(Control c)
-		{
-			StringBuilder s = new StringBuilder(c.Text);
-			foreach (Control x in c.Controls)
-				s.Append("\n" + Texts(x));
-			return s.ToString();
-		}
 	}
 }

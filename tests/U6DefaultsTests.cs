@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using LabJack.LabJackUD;
 using Xunit;
+using static MiraTix.Tests.Panels;
 
 namespace MiraTix.Tests
 {
@@ -36,13 +37,6 @@ namespace MiraTix.Tests
 			host.Show();
 			panel.setDevice(u6, true, "", false);
 			return panel;
-		}
-
-		static T C<T>(Control root, string name) where T : Control
-		{
-			T c = Ui.Find<T>(root, name);
-			Assert.True(c != null, "no control " + name);
-			return c;
 		}
 
 		static byte[] Block(int handle, byte number)

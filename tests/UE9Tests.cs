@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using LabJack.LabJackUD;
 using Xunit;
+using static MiraTix.Tests.Panels;
 
 namespace MiraTix.Tests
 {
@@ -55,25 +56,6 @@ namespace MiraTix.Tests
 			return panel;
 		}
 
-		static void Close(Control panel)
-		{
-			Form host = panel.FindForm();
-			host.Close();
-			host.Dispose();
-		}
-
-		static T C<T>(Control root, string name) where T : Control
-		{
-			T c = Ui.Find<T>(root, name);
-			Assert.True(c != null, "no control " + name);
-			return c;
-		}
-
-		static void Click(object target, string handler)
-		{
-			Ui.Call(target, handler, null, EventArgs.Empty);
-		}
-
 		static string Dotted(uint a)
 		{
 			return (a >> 24) + "." + ((a >> 16) & 255) + "." + ((a >> 8) & 255) + "." + (a & 255);
@@ -91,99 +73,6 @@ namespace MiraTix.Tests
 		{
 			PutConfig(handle, LJUD.CHANNEL.IP_ADDRESS, Loopback);
 			LJUD.ResetLabJack(handle);
-		}
-
-		static string AllText(Control c)
-		{
-			string s = c.Text;
-			foreach (Control child in c.Controls)
-				s += "\n" + AllText(child);
-			return s;
-		}
-
-		/// <summary>
-		/// Answers the dialogs the program opens: confirms AcceptChanges, presses Reset in the
-		/// Reset window, closes ChangesMade, BeenReset and ErrorForm and counts them, and hands the
-		/// windows a test drives (test window, defaults window) to the test's own code, then closes
-		/// them. A failure inside such code is kept and rethrown by Check.
-		/// </summary>
-		class Dialogs : IDisposable
-		{
-			public volatile int Accepted, Made, Reset, BeenReset;
-			public readonly List<string> Errors = new List<string>();
-			public readonly List<string> ErrorTexts = new List<string>();
-			Exception failure;
-			readonly Dictionary<Type, Action<Form>> drivers = new Dictionary<Type, Action<Form>>();
-			readonly IDisposable answer;
-
-			public Dialogs()
-			{
-				answer = Ui.Answer(Handle);
-			}
-
-			public void Drive<T>(Action<T> drive) where T : Form
-			{
-				drivers[typeof(T)] = f => drive((T)f);
-			}
-
-			bool Handle(Form f)
-			{
-				Action<Form> drive;
-				if (drivers.TryGetValue(f.GetType(), out drive))
-				{
-					try { drive(f); }
-					catch (Exception e) { if (failure == null) failure = e; }
-					if (!f.IsDisposed) f.Close();
-					return true;
-				}
-				if (f is AcceptChanges)
-				{
-					((AcceptChanges)f).change = true;
-					Accepted++;
-					f.Close();
-					return true;
-				}
-				if (f is ChangesMade)
-				{
-					Made++;
-					f.Close();
-					return true;
-				}
-				if (f is BeenReset)
-				{
-					BeenReset++;
-					f.Close();
-					return true;
-				}
-				if (f is MiraTix.Reset)
-				{
-					Reset++;
-					Ui.Call(f, "rstbtn_Click", null, EventArgs.Empty);
-					return true;
-				}
-				if (f is ErrorForm)
-				{
-					lock (Errors)
-					{
-						Errors.Add(f.Text);
-						ErrorTexts.Add(AllText(f));
-					}
-					f.Close();
-					return true;
-				}
-				return false;
-			}
-
-			public void Check()
-			{
-				if (failure != null)
-					throw new Exception("failed inside a dialog", failure);
-			}
-
-			public void Dispose()
-			{
-				answer.Dispose();
-			}
 		}
 
 		/// <summary>What a defaults window shows, read off its controls.</summary>

@@ -687,8 +687,7 @@ namespace MiraTix
             // The confirmation appears only when at least one request was sent.
             if(numAdded > 0)
             {
-                ChangesMade cm = new ChangesMade();
-                cm.ShowDialog();
+                Invoke(new MethodInvoker(delegate { new ChangesMade().ShowDialog(); }));
             }
         }
 

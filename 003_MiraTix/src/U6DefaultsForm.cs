@@ -589,8 +589,7 @@ namespace MiraTix
                     closeForm();
                     return;
                 }
-                ChangesMade changesMade = new ChangesMade();
-                changesMade.ShowDialog();
+                Invoke(new MethodInvoker(delegate { new ChangesMade().ShowDialog(); }));
             }
             catch (Exception ex)
             {
@@ -622,8 +621,7 @@ namespace MiraTix
                     closeForm();
                     return;
                 }
-                ChangesMade changesMade = new ChangesMade();
-                changesMade.ShowDialog();
+                Invoke(new MethodInvoker(delegate { new ChangesMade().ShowDialog(); }));
             }
             catch (Exception ex)
             {

@@ -2669,8 +2669,7 @@ namespace MiraTix
                 return;
             }
 
-            ChangesMade changesMade = new ChangesMade();
-            changesMade.ShowDialog();
+            Invoke(new MethodInvoker(delegate { new ChangesMade().ShowDialog(); }));
         }
 
         //Handles the write factory default IO values button.
@@ -3096,8 +3095,7 @@ namespace MiraTix
                 return;
             }
 
-            ChangesMade changesMade = new ChangesMade();
-            changesMade.ShowDialog();
+            Invoke(new MethodInvoker(delegate { new ChangesMade().ShowDialog(); }));
         }
 
 
