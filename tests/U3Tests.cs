@@ -405,6 +405,8 @@ namespace MiraTix.Tests
 							C<CheckBox>(f, "iostate17").Checked = true;
 							C<NumericUpDown>(f, "dac00").Value = 2.0m;
 							C<NumericUpDown>(f, "dac01").Value = 1.0m;
+							C<CheckBox>(f, "enableWD").Checked = true;
+							C<CheckBox>(f, "setDIOWD").Checked = true;
 							if (newPath)
 							{
 								C<NumericUpDown>(f, "numTimerEnabled").Value = 1;
@@ -434,6 +436,7 @@ namespace MiraTix.Tests
 						Assert.Empty(d.Errors);
 					}
 					Assert.Equal(written, reread);
+					Assert.Matches(" wd 101 \\d+ editable", reread);     // the watchdog read back, its controls editable
 				}
 				finally { Close(panel); }
 			});
@@ -520,9 +523,9 @@ namespace MiraTix.Tests
 			if (C<CheckBox>(f, "dacEnabled01").Visible)
 				s.Append(C<CheckBox>(f, "dacEnabled01").Checked ? " on" : " off");
 			if (C<GroupBox>(f, "wdGBox").Visible)
-				s.AppendFormat(" wd {0}{1}{2} {3}", C<CheckBox>(f, "enableWD").Checked ? 1 : 0,
+				s.AppendFormat(" wd {0}{1}{2} {3}{4}", C<CheckBox>(f, "enableWD").Checked ? 1 : 0,
 					C<CheckBox>(f, "resetWD").Checked ? 1 : 0, C<CheckBox>(f, "setDIOWD").Checked ? 1 : 0,
-					C<NumericUpDown>(f, "timeoutWD").Value);
+					C<NumericUpDown>(f, "timeoutWD").Value, C<NumericUpDown>(f, "timeoutWD").Enabled ? " editable" : "");
 			if (C<GroupBox>(f, "tcGroupBox").Visible)
 			{
 				int timers = (int)C<NumericUpDown>(f, "numTimerEnabled").Value;

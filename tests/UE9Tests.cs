@@ -84,7 +84,7 @@ namespace MiraTix.Tests
 			public int Timers, Mode0, Clock, Divisor;
 			public decimal Value0;
 			public bool Counter1;
-			public bool Watchdog, DioB, DioBState;
+			public bool Watchdog, DioB, DioBState, WatchdogEditable;
 			public int DioBLine;
 			public decimal Timeout;
 
@@ -110,6 +110,7 @@ namespace MiraTix.Tests
 				DioBLine = C<ComboBox>(f, "dioBChanWD").SelectedIndex;
 				DioBState = C<CheckBox>(f, "dioBStateWD").Checked;
 				Timeout = C<NumericUpDown>(f, "timeoutWD").Value;
+				WatchdogEditable = C<NumericUpDown>(f, "timeoutWD").Enabled && C<ComboBox>(f, "dioBChanWD").Enabled;
 			}
 		}
 
@@ -129,9 +130,10 @@ namespace MiraTix.Tests
 		}
 
 		/// <summary>Opens Config. Defaults, lets set change the window, presses the given write button
-		/// and waits for the confirmation.</summary>
-		static void WriteDefaults(UE9ConfigPanel panel, Action<Form> set, string button)
+		/// and waits for the confirmation; returns what the window then shows.</summary>
+		static Shown WriteDefaults(UE9ConfigPanel panel, Action<Form> set, string button)
 		{
+			Shown shown = null;
 			using (Dialogs d = new Dialogs())
 			{
 				d.Drive<UE9DefaultsForm>(f =>
@@ -139,12 +141,14 @@ namespace MiraTix.Tests
 					set(f);
 					Click(f, button);
 					Assert.True(Ui.WaitFor(() => d.Made == 1), "no ChangesMade");
+					shown = new Shown(f);
 				});
 				Click(panel, "defaultsbtn_Click");
 				d.Check();
 				Assert.Equal(1, d.Accepted);
 				Assert.Empty(d.Errors);
 			}
+			return shown;
 		}
 
 		static void Line(Form f, int i, bool output, bool high)
@@ -453,11 +457,11 @@ namespace MiraTix.Tests
 					Assert.Equal(1, s.Clock);
 					Assert.Equal(3, s.Divisor);
 					Assert.True(s.Counter1);
-					Assert.True(s.Watchdog && s.DioB && s.DioBState);
+					Assert.True(s.Watchdog && s.DioB && s.DioBState && s.WatchdogEditable);
 					Assert.Equal(5, s.DioBLine);
 					Assert.Equal(30m, s.Timeout);
 
-					WriteDefaults(panel, f => { }, "wFValButton_Click");
+					Assert.False(WriteDefaults(panel, f => { }, "wFValButton_Click").WatchdogEditable);
 					s = OpenDefaults(panel);
 					Assert.True(s.Dirs.All(b => !b));
 					Assert.Equal(0, s.Timers);

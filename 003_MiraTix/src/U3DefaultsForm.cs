@@ -1145,7 +1145,7 @@ namespace MiraTix
 			this.enableWD.TabIndex = 79;
 			this.enableWD.Text = "Enable Watchdog";
 			this.enableWD.UseVisualStyleBackColor = false;
-			this.enableWD.CheckStateChanged += new System.EventHandler(this.enableWD_CheckStateChanged);
+			this.enableWD.CheckedChanged += new System.EventHandler(this.enableWD_CheckStateChanged);
 			// 
 			// secWDLabel
 			// 
@@ -1233,7 +1233,7 @@ namespace MiraTix
 			this.setDIOWD.Size = new System.Drawing.Size(112, 24);
 			this.setDIOWD.TabIndex = 8;
 			this.setDIOWD.Text = "Set DIO state";
-			this.setDIOWD.CheckStateChanged += new System.EventHandler(this.setDIOWD_CheckStateChanged);
+			this.setDIOWD.CheckedChanged += new System.EventHandler(this.setDIOWD_CheckStateChanged);
 			// 
 			// resetWD
 			// 

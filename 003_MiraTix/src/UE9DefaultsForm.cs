@@ -682,7 +682,7 @@ namespace MiraTix
             this.enableWD.TabIndex = 34;
             this.enableWD.Text = "Enable Watchdog";
             this.enableWD.UseVisualStyleBackColor = false;
-            this.enableWD.CheckStateChanged += new System.EventHandler(this.enableWD_CheckStateChanged);
+            this.enableWD.CheckedChanged += new System.EventHandler(this.enableWD_CheckStateChanged);
             // 
             // dac1EnableWD
             // 
@@ -790,7 +790,7 @@ namespace MiraTix
             this.setDAC1WD.TabIndex = 25;
             this.setDAC1WD.Text = "Set DAC1";
             this.setDAC1WD.UseVisualStyleBackColor = false;
-            this.setDAC1WD.CheckStateChanged += new System.EventHandler(this.setDAC1WD_CheckStateChanged);
+            this.setDAC1WD.CheckedChanged += new System.EventHandler(this.setDAC1WD_CheckStateChanged);
             // 
             // setDAC0WD
             // 
@@ -803,7 +803,7 @@ namespace MiraTix
             this.setDAC0WD.TabIndex = 24;
             this.setDAC0WD.Text = "Set DAC0";
             this.setDAC0WD.UseVisualStyleBackColor = false;
-            this.setDAC0WD.CheckStateChanged += new System.EventHandler(this.setDAC0WD_CheckStateChanged);
+            this.setDAC0WD.CheckedChanged += new System.EventHandler(this.setDAC0WD_CheckStateChanged);
             // 
             // setDIOBWD
             // 
@@ -816,7 +816,7 @@ namespace MiraTix
             this.setDIOBWD.TabIndex = 23;
             this.setDIOBWD.Text = "Set DIO B";
             this.setDIOBWD.UseVisualStyleBackColor = false;
-            this.setDIOBWD.CheckStateChanged += new System.EventHandler(this.setDIOBWD_CheckStateChanged);
+            this.setDIOBWD.CheckedChanged += new System.EventHandler(this.setDIOBWD_CheckStateChanged);
             // 
             // resetComWD
             // 
@@ -897,7 +897,7 @@ namespace MiraTix
             this.setDIOAWD.TabIndex = 16;
             this.setDIOAWD.Text = "Set DIO A";
             this.setDIOAWD.UseVisualStyleBackColor = false;
-            this.setDIOAWD.CheckStateChanged += new System.EventHandler(this.setDIOAWD_CheckStateChanged);
+            this.setDIOAWD.CheckedChanged += new System.EventHandler(this.setDIOAWD_CheckStateChanged);
             // 
             // resetConWD
             // 
