@@ -14,8 +14,8 @@ namespace MiraTix.Tests
 	{
 		static MainForm shared;
 
-		// Closes the shared window after the class's tests. Its locator listener is stopped first, with the
-		// message it shows then answered, so that nothing is left to stop while the test run unloads.
+		// Closes the shared window after the class's tests. Its locator listener is stopped first, as Mono stops
+		// it at exit, so that nothing is left to stop while the test run unloads; it ends with no message box.
 		public class Closer : IDisposable
 		{
 			public void Dispose()
@@ -29,6 +29,7 @@ namespace MiraTix.Tests
 					{
 						listener.Abort();
 						Assert.True(Ui.WaitFor(() => !listener.IsAlive));
+						Assert.Empty(Ui.Opened);
 					}
 					shared.Close();
 				});

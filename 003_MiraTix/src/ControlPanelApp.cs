@@ -1025,6 +1025,9 @@ namespace MiraTix
 					}
 				}
 			}
+			catch(ThreadAbortException)
+			{
+			}
 			catch(Exception e)
 			{
                 Console.WriteLine("locatorListen: " + e.ToString());
