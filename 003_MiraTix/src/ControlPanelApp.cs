@@ -161,6 +161,7 @@ namespace MiraTix
             // 
             // statusBar
             // 
+            this.statusBar.BackColor = System.Drawing.SystemColors.Control;
             this.statusBar.Location = new System.Drawing.Point(0, 413);
             this.statusBar.Name = "statusBar";
             this.statusBar.Panels.AddRange(new System.Windows.Forms.StatusBarPanel[] {
