@@ -340,7 +340,7 @@ namespace MiraTix
             this.softwareoptLink.TabIndex = 73;
             this.softwareoptLink.TabStop = true;
             this.softwareoptLink.Text = "Software Options";
-            this.softwareoptLink.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.softwareoptLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.softwareoptLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.softwareoptLink_LinkClicked);
             // 
             // datasheetLink
@@ -351,7 +351,7 @@ namespace MiraTix
             this.datasheetLink.TabIndex = 72;
             this.datasheetLink.TabStop = true;
             this.datasheetLink.Text = "Datasheet";
-            this.datasheetLink.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.datasheetLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.datasheetLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.datasheetLink_LinkClicked);
             // 
             // quickstartLink
@@ -362,7 +362,7 @@ namespace MiraTix
             this.quickstartLink.TabIndex = 71;
             this.quickstartLink.TabStop = true;
             this.quickstartLink.Text = "Quickstart";
-            this.quickstartLink.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.quickstartLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.quickstartLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.quickstartLink_LinkClicked);
             // 
             // U3ConfigPanel

@@ -1433,7 +1433,7 @@ namespace MiraTix
             this.quickstartLink.TabIndex = 56;
             this.quickstartLink.TabStop = true;
             this.quickstartLink.Text = "Quickstart";
-            this.quickstartLink.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.quickstartLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.quickstartLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.quickstartLink_LinkClicked);
             // 
             // datasheetLink
@@ -1444,7 +1444,7 @@ namespace MiraTix
             this.datasheetLink.TabIndex = 57;
             this.datasheetLink.TabStop = true;
             this.datasheetLink.Text = "Datasheet";
-            this.datasheetLink.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.datasheetLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.datasheetLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.datasheetLink_LinkClicked);
             // 
             // softwareoptLink
@@ -1455,7 +1455,7 @@ namespace MiraTix
             this.softwareoptLink.TabIndex = 58;
             this.softwareoptLink.TabStop = true;
             this.softwareoptLink.Text = "Software Options";
-            this.softwareoptLink.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.softwareoptLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.softwareoptLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.softwareoptLink_LinkClicked);
             // 
             // UE9ConfigPanel
