@@ -3323,9 +3323,9 @@ namespace MiraTix
 			{
 				try
 				{
-					// This runs on the first pass. Timers and counters start disabled, and the
-					// timer clock is set by hardware version. A failure is only logged and is not
-					// retried.
+					// This runs on every pass until setFlexibleIO first succeeds and initSuccess is
+					// set. Timers and counters start disabled, and the timer clock is set by hardware
+					// version. A failure is only logged; the next pass tries again.
 					TimerCounter tc = new TimerCounter(ourU3.ljhandle, 3);
 					tc.timerCounterConfig(0, new bool[] { false, false }, 4);
 					tc.timerClock((int)((ourU3.hardwareversion > 1.2) ? LabJack.LabJackUD.LJUD.TIMERCLOCKS.MHZ48 : LabJack.LabJackUD.LJUD.TIMERCLOCKS.MHZ24), 1);
