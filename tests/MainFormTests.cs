@@ -148,6 +148,11 @@ namespace MiraTix.Tests
 				MainForm f = Shared();
 				Ui.Set(Ui.Get<object>(f, "settings"), "IPDevices", new ArrayList { "127.0.0.1", "127.0.0.99" });
 				Ui.Call(f, "menuItem4_Click", null, EventArgs.Empty);
+				// F3 in the tree's menu while the search runs leaves it running
+				Common.BusyBar bar = Ui.Get<Common.BusyBar>(f, "busyBar2");
+				Assert.True(Ui.WaitFor(() => bar.Value >= 60));
+				Ui.Call(f, "menuItem9_Click", null, EventArgs.Empty);
+				Assert.True(bar.Value >= 60);
 				Assert.True(Ui.WaitFor(() => Ui.Get<Button>(f, "searchBtn").Enabled));
 				Assert.Equal(new[] { "320001001", "320001002" }, Texts(Node(f, "U3")).OrderBy(s => s));
 				Assert.Equal(new[] { "USB - 2" }, Texts(Node(f, "U3", "320001002")));

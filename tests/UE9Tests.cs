@@ -84,7 +84,7 @@ namespace MiraTix.Tests
 			public int Timers, Mode0, Clock, Divisor;
 			public decimal Value0;
 			public bool Counter1;
-			public bool Watchdog, DioB, DioBState, WatchdogEditable;
+			public bool Watchdog, ResetComm, ResetControl, DioB, DioBState, WatchdogEditable;
 			public int DioBLine;
 			public decimal Timeout;
 
@@ -106,6 +106,8 @@ namespace MiraTix.Tests
 				Divisor = (int)C<NumericUpDown>(f, "timerCD").Value;
 				Counter1 = C<CheckBox>(f, "counterCB01").Checked;
 				Watchdog = C<CheckBox>(f, "enableWD").Checked;
+				ResetComm = C<CheckBox>(f, "resetComWD").Checked;
+				ResetControl = C<CheckBox>(f, "resetConWD").Checked;
 				DioB = C<CheckBox>(f, "setDIOBWD").Checked;
 				DioBLine = C<ComboBox>(f, "dioBChanWD").SelectedIndex;
 				DioBState = C<CheckBox>(f, "dioBStateWD").Checked;
@@ -439,11 +441,22 @@ namespace MiraTix.Tests
 						C<NumericUpDown>(f, "timerCD").Value = 3;
 						C<CheckBox>(f, "counterCB01").Checked = true;
 						C<CheckBox>(f, "enableWD").Checked = true;
+						C<CheckBox>(f, "resetComWD").Checked = true;
 						C<CheckBox>(f, "setDIOBWD").Checked = true;
 						C<ComboBox>(f, "dioBChanWD").SelectedIndex = 5;
 						C<CheckBox>(f, "dioBStateWD").Checked = true;
 						C<NumericUpDown>(f, "timeoutWD").Value = 30;
 					}, "wValButton_Click");
+
+					// the unit stores the watchdog actions reset comm (32) and DIO B (16)
+					byte[] read = new byte[6], stored = new byte[16];
+					read[1] = 0xF8; read[3] = 0x09;
+					Checksum.extendedChecksum(ref read, 6);
+					double n = 6;
+					LJUD.eGet(ue9.ljhandle, LJUD.IO.RAW_OUT, 0, ref n, read);
+					n = 16;
+					LJUD.eGet(ue9.ljhandle, LJUD.IO.RAW_IN, 0, ref n, stored);
+					Assert.Equal(0x30, stored[7]);
 
 					Shown s = OpenDefaults(panel);
 					for (int i = 0; i < 23; i++)
@@ -457,7 +470,7 @@ namespace MiraTix.Tests
 					Assert.Equal(1, s.Clock);
 					Assert.Equal(3, s.Divisor);
 					Assert.True(s.Counter1);
-					Assert.True(s.Watchdog && s.DioB && s.DioBState && s.WatchdogEditable);
+					Assert.True(s.Watchdog && s.ResetComm && !s.ResetControl && s.DioB && s.DioBState && s.WatchdogEditable);
 					Assert.Equal(5, s.DioBLine);
 					Assert.Equal(30m, s.Timeout);
 

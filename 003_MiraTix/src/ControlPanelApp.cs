@@ -680,18 +680,21 @@ namespace MiraTix
 			statusBarPanel1.Text += settings.searchUDP? "UDP " : "";
 			statusBarPanel1.Text += settings.searchTCP? "TCP " : "";
 			this.Cursor = Cursors.WaitCursor;
-			USBDevices.Clear();
-			UDPDevices.Clear();
-			TCPDevices.Clear();
-			USBDeviceErrors.Clear();
-			TCPDeviceErrors.Clear();
-			UDPDeviceErrors.Clear();
-			USBDeviceWarnings.Clear();
-			TCPDeviceWarnings.Clear();
-			UDPDeviceWarnings.Clear();
-			TCPDeviceIPAddr.Clear();
-			DeviceFirstOpen.Clear();
-			foundIPs.Clear();
+			lock (UDPDevices.SyncRoot)
+			{
+				USBDevices.Clear();
+				UDPDevices.Clear();
+				TCPDevices.Clear();
+				USBDeviceErrors.Clear();
+				TCPDeviceErrors.Clear();
+				UDPDeviceErrors.Clear();
+				USBDeviceWarnings.Clear();
+				TCPDeviceWarnings.Clear();
+				UDPDeviceWarnings.Clear();
+				TCPDeviceIPAddr.Clear();
+				DeviceFirstOpen.Clear();
+				foundIPs.Clear();
+			}
 			if (settings.searchUDP)
 			{
 				try
@@ -836,6 +839,7 @@ namespace MiraTix
 					}
 				}
 			}
+			lock (UDPDevices.SyncRoot)
 			foreach (double i in UDPDevices.Keys)
 			{
 					
@@ -1016,13 +1020,16 @@ namespace MiraTix
 
 					locatorServer.ReceiveFrom(data, ref Remote);
 					LabJackUD.UE9 ue9tmp = new LabJackUD.UE9(data);
-					// UDPDevices is written here without a lock while the UI thread clears and
-					// enumerates it. The Contains check only prevents duplicate keys.
-					if (!UDPDevices.Contains(ue9tmp.sernum))
+					// The UI thread clears and enumerates UDPDevices under the same lock. The
+					// Contains check prevents duplicate keys.
+					lock (UDPDevices.SyncRoot)
 					{
-						UDPDevices.Add(ue9tmp.sernum, ue9tmp);
-						UDPDeviceErrors[ue9tmp.sernum] = "";
-						UDPDeviceWarnings[ue9tmp.sernum] = "";
+						if (!UDPDevices.Contains(ue9tmp.sernum))
+						{
+							UDPDevices.Add(ue9tmp.sernum, ue9tmp);
+							UDPDeviceErrors[ue9tmp.sernum] = "";
+							UDPDeviceWarnings[ue9tmp.sernum] = "";
+						}
 					}
 				}
 			}
@@ -1039,26 +1046,29 @@ namespace MiraTix
 
 		public void OpenTCPDevices()
 		{
-			TCPdev [] tcpa = new TCPdev[UDPDevices.Count];
-			Thread [] tha = new Thread[UDPDevices.Count];
-			int i = 0;
-			foreach(double iip in UDPDevices.Keys)
+			lock (UDPDevices.SyncRoot)
 			{
-				double ip = ((LabJack.LabJackUD.UE9)UDPDevices[iip]).ip;
-				tcpa[i] = new TCPdev();
-				tcpa[i].ip = ip;
-				tcpa[i].TCPDevices = this.TCPDevices;
-				tcpa[i].sernum = iip;
-				tcpa[i].TCPDeviceErrors = TCPDeviceErrors;
-				tcpa[i].TCPDeviceWarnings = TCPDeviceWarnings;
-				tcpa[i].TCPDeviceIPAddr = TCPDeviceIPAddr;
-				tcpa[i].DeviceFirstOpen = DeviceFirstOpen;
-				tha[i] = new Thread(new ThreadStart(tcpa[i].ThreadRun));
-				tha[i].Name = "Opening " + ip;
-				tha[i].IsBackground = true;
-				tha[i].Priority = ThreadPriority.BelowNormal;
-				tha[i].Start();
-				i++;
+				TCPdev [] tcpa = new TCPdev[UDPDevices.Count];
+				Thread [] tha = new Thread[UDPDevices.Count];
+				int i = 0;
+				foreach(double iip in UDPDevices.Keys)
+				{
+					double ip = ((LabJack.LabJackUD.UE9)UDPDevices[iip]).ip;
+					tcpa[i] = new TCPdev();
+					tcpa[i].ip = ip;
+					tcpa[i].TCPDevices = this.TCPDevices;
+					tcpa[i].sernum = iip;
+					tcpa[i].TCPDeviceErrors = TCPDeviceErrors;
+					tcpa[i].TCPDeviceWarnings = TCPDeviceWarnings;
+					tcpa[i].TCPDeviceIPAddr = TCPDeviceIPAddr;
+					tcpa[i].DeviceFirstOpen = DeviceFirstOpen;
+					tha[i] = new Thread(new ThreadStart(tcpa[i].ThreadRun));
+					tha[i].Name = "Opening " + ip;
+					tha[i].IsBackground = true;
+					tha[i].Priority = ThreadPriority.BelowNormal;
+					tha[i].Start();
+					i++;
+				}
 			}
 		}
 		
@@ -1291,7 +1301,8 @@ namespace MiraTix
 
 		private void menuItem9_Click(object sender, System.EventArgs e)
 		{
-			search();
+			if(searchBtn.Enabled)
+				search();
 		}
 
 		private void okbutton_Click(object sender, System.EventArgs e)
@@ -1402,7 +1413,7 @@ namespace MiraTix
     /// <summary>
     /// Opens one USB unit on its own thread and records it in the shared tables under its serial
     /// number. Each table write is locked on that table's SyncRoot because several of these threads
-    /// run at once. DeviceFirstOpen is set without a lock.
+    /// run at once.
     /// </summary>
     private class USBdev
     {
@@ -1452,7 +1463,7 @@ namespace MiraTix
                     {
                         USBDeviceErrors[sernum] = "";
                     }
-                    DeviceFirstOpen[sernum] = true;
+                    lock (DeviceFirstOpen.SyncRoot) DeviceFirstOpen[sernum] = true;
                 }
                 else if (devType == (Int32)LabJackUD.LJUD.DEVICE.U3)
                 {
@@ -1481,7 +1492,7 @@ namespace MiraTix
                     {
                         USBDeviceErrors[sernum] = "";
                     }
-                    DeviceFirstOpen[sernum] = true;
+                    lock (DeviceFirstOpen.SyncRoot) DeviceFirstOpen[sernum] = true;
                 }
                 else if(devType == (Int32)LabJackUD.LJUD.DEVICE.U6)
                 {
@@ -1565,7 +1576,7 @@ namespace MiraTix
                     {
                         USBDeviceErrors[sernum] = err;
                     }
-                    DeviceFirstOpen[sernum] = true;
+                    lock (DeviceFirstOpen.SyncRoot) DeviceFirstOpen[sernum] = true;
                 }
             }
             catch (Exception e)
@@ -1652,7 +1663,7 @@ namespace MiraTix
 				{
 					TCPDeviceErrors[sernum] = "";
 				}
-				DeviceFirstOpen[sernum] = true;
+				lock (DeviceFirstOpen.SyncRoot) DeviceFirstOpen[sernum] = true;
             
 			}
             catch (Exception e)
@@ -1661,7 +1672,7 @@ namespace MiraTix
 				lock (TCPDeviceErrors.SyncRoot)
                 {
                     TCPDeviceErrors[sernum] = "Error: " + e.ToString();
-					DeviceFirstOpen[sernum] = true;
+					lock (DeviceFirstOpen.SyncRoot) DeviceFirstOpen[sernum] = true;
                 }
                 lock (TCPDeviceWarnings.SyncRoot)
                 {

@@ -368,9 +368,8 @@ namespace MiraTix
 				return;
 			}
 			
-			// Built from the raw box text rather than the parsed numbers, so "010" and "10" become
-			// different entries and both pass the duplicate check.
-			string ipaddstr = this.iptb1.Text + "." + this.iptb2.Text + "." + this.iptb3.Text + "." + this.iptb4.Text;
+			// Built from the parsed numbers, so "010" and "10" give the same entry.
+			string ipaddstr = ip1 + "." + ip2 + "." + ip3 + "." + ip4;
 			if(!this.ipslb.Items.Contains(ipaddstr))
 				this.ipslb.Items.Add(ipaddstr);
 		}

@@ -3649,13 +3649,13 @@ namespace MiraTix
 			}
 			catch (LabJack.LabJackUD.LabJackUDException e)
 			{
-				System.Console.WriteLine("Error (2cio) on chan " + chan + 16 + " : " + e.ToString());
+				System.Console.WriteLine("Error (2cio) on chan " + (chan + 16) + " : " + e.ToString());
 				this.setError("CIO error: " + e.ToString());;
 				tempError = -1;
 			}
 			catch (System.Exception e)
 			{
-				System.Console.WriteLine("Error (1cio) on chan " + chan + 16 + " :  " + e.ToString());
+				System.Console.WriteLine("Error (1cio) on chan " + (chan + 16) + " :  " + e.ToString());
 				this.setError("CIO error: " + e.ToString());
 				tempError = -1;
 			}

@@ -610,8 +610,8 @@ namespace MiraTix
             int numAdded = 0;
 
             // An invalid value returns before any request is queued, so the device stays
-            // untouched.
-            if(!ValidateChanges())
+            // untouched. The check reads the text box and shows its dialogs on the UI thread.
+            if(!(bool)Invoke(new Func<bool>(ValidateChanges)))
             {
                 return;
             }
@@ -682,7 +682,7 @@ namespace MiraTix
             // and the next Write Values compares against current values.
             u6Display = new U6(u6Dev);
 
-            getU6Info();
+            Invoke(new MethodInvoker(getU6Info));
 
             // The confirmation appears only when at least one request was sent.
             if(numAdded > 0)

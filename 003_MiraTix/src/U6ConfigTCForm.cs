@@ -129,6 +129,7 @@ namespace MiraTix
                     }
 
                     this.timerVal[i].Value = val[i];
+                    this.val[i] = val[i];
                 }
             }
 
@@ -844,8 +845,6 @@ namespace MiraTix
                 // The results are read back only so that the driver reports any error for each
                 // queued request; the values read are not used.
                 LabJack.LabJackUD.LJUD.GetResult(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_MODE, (LabJack.LabJackUD.LJUD.CHANNEL)i, ref value);
-                // Only timers 0 and 1 are read back here, even when timers 2 and 3 were sent a
-                // value.
                 if (timerVal00.Visible && i == 0)
                 {
                     LabJack.LabJackUD.LJUD.GetResult(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, 0, ref value);
@@ -853,6 +852,14 @@ namespace MiraTix
                 if (timerVal01.Visible && i == 1)
                 {
                     LabJack.LabJackUD.LJUD.GetResult(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, (LabJack.LabJackUD.LJUD.CHANNEL)1, ref value);
+                }
+                if (timerVal02.Visible && i == 2)
+                {
+                    LabJack.LabJackUD.LJUD.GetResult(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, (LabJack.LabJackUD.LJUD.CHANNEL)2, ref value);
+                }
+                if (timerVal03.Visible && i == 3)
+                {
+                    LabJack.LabJackUD.LJUD.GetResult(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, (LabJack.LabJackUD.LJUD.CHANNEL)3, ref value);
                 }
             }
         }
@@ -963,10 +970,10 @@ namespace MiraTix
             for (int i = Convert.ToInt32(numTimerEnabled.Value); i < TIMERS; i++)
             {
                 timerCounters[i] = false;
-                // Disabled timers keep the raw combo index with no +1, so an index of 9 or more is
-                // stored one below its driver code. The constructor maps such values by the <= 9
-                // rule, so index 9 comes back unchanged while 10..12 come back one lower.
+                // Disabled timers keep their chosen mode, turned into the driver code the same way.
                 timerModeValue[i] = timerModeBox[i].SelectedIndex;
+                if (timerModeValue[i] >= 9)
+                    timerModeValue[i]++;
             }
             timerCounters[TIMERS + 0] = counterCB00.Checked;
             timerCounters[TIMERS + 1] = counterCB01.Checked;

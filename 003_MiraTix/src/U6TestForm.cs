@@ -1218,8 +1218,8 @@ namespace MiraTix
 			{
 				this.timerCounters[i] = this.configTCForm.timerCounters[i];
 			}
-			// The dialog hands back a mode code and a value only for enabled timers; a disabled
-			// timer's entry holds its combo index, so the form keeps its own for those.
+			// Only the enabled timers' mode codes and values are taken; the form keeps its own
+			// for the others.
 			for (int i = 0; i < TIMERS; i++)
 			{
 				if (this.timerCounters[i])

@@ -3679,7 +3679,7 @@ namespace MiraTix
                 {
                     //Get dio/state lines, dac line, and timeout value 
                     //from the UI.
-                    this.getWatchdogUI(ref resetConWD, ref resetComWD,
+                    this.getWatchdogUI(ref resetComWD, ref resetConWD,
                         ref setDIOWD, ref setDACWD, ref timeout,
                         ref dioChanWD, ref dioStateWD, ref dacWD,
                         ref dacEnWD);
@@ -3834,7 +3834,7 @@ namespace MiraTix
             dacEnWD[1] = ((respBuffer[15] & 128) != 0) ? true : false;
 
             //Set values in UI
-            this.setWatchdogUI(resetConWD, resetComWD, setDIOWD, setDACWD, timeout,
+            this.setWatchdogUI(resetComWD, resetConWD, setDIOWD, setDACWD, timeout,
                     dioChanWD, dioStateWD, dacWD, dacEnWD);
 
             return true;
