@@ -845,21 +845,9 @@ namespace MiraTix
                 // The results are read back only so that the driver reports any error for each
                 // queued request; the values read are not used.
                 LabJack.LabJackUD.LJUD.GetResult(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_MODE, (LabJack.LabJackUD.LJUD.CHANNEL)i, ref value);
-                if (timerVal00.Visible && i == 0)
+                if (timerVal[i].Visible)
                 {
-                    LabJack.LabJackUD.LJUD.GetResult(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, 0, ref value);
-                }
-                if (timerVal01.Visible && i == 1)
-                {
-                    LabJack.LabJackUD.LJUD.GetResult(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, (LabJack.LabJackUD.LJUD.CHANNEL)1, ref value);
-                }
-                if (timerVal02.Visible && i == 2)
-                {
-                    LabJack.LabJackUD.LJUD.GetResult(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, (LabJack.LabJackUD.LJUD.CHANNEL)2, ref value);
-                }
-                if (timerVal03.Visible && i == 3)
-                {
-                    LabJack.LabJackUD.LJUD.GetResult(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, (LabJack.LabJackUD.LJUD.CHANNEL)3, ref value);
+                    LabJack.LabJackUD.LJUD.GetResult(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, (LabJack.LabJackUD.LJUD.CHANNEL)i, ref value);
                 }
             }
         }
