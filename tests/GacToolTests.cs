@@ -62,9 +62,10 @@ namespace MiraTix.Tests
 		}
 
 		[Fact]
-		public void UninstallerWithoutArgumentsRemovesTheDriverAndTheCompanionAssembly()
+		public void WithoutArgumentsInstallerPutsTheDriverIntoTheGacAndUninstallerRemovesItAndTheCompanionAssembly()
 		{
-			Tool("GacInstaller.exe", MakeAssembly("LJUDDotNet"));
+			Tool("GacInstaller.exe", "", Path.GetDirectoryName(MakeAssembly("LJUDDotNet")));
+			Assert.True(InGac("LJUDDotNet"));
 			Tool("GacInstaller.exe", MakeAssembly("LabJack.LJM"));
 			string output = Tool("GacUninstaller.exe", "");
 			Assert.DoesNotContain("Error", output);

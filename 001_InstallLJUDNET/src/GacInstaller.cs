@@ -9,7 +9,7 @@ namespace InstallLJUDNET
         static void Main(string[] args)
         {
             Publish oPublish = new Publish();
-            string sPath = "RALRORODotNet.dll";
+            string sPath = "LJUDDotNet.dll";
             if (args.Length > 0)
             {
                 int q = 0;
