@@ -237,180 +237,153 @@ namespace MiraTix
             this.panel1.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.label38.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label38.Location = new Point(40, 0x10);
+            this.label38.Location = new Point(40, 16);
             this.label38.Name = "label38";
-            this.label38.Size = new Size(0x49, 20);
-            this.label38.TabIndex = 0x49;
+            this.label38.Size = new Size(73, 20);
+            this.label38.TabIndex = 73;
             this.label38.Text = "Enable";
             this.label38.TextAlign = ContentAlignment.MiddleRight;
             this.label34.BackColor = Color.Transparent;
             this.label34.ForeColor = Color.Black;
-            this.label34.Location = new Point(0x1c5, 0x68);
+            this.label34.Location = new Point(453, 104);
             this.label34.Name = "label34";
-            this.label34.Size = new Size(0x5e, 20);
-            this.label34.TabIndex = 0x43;
+            this.label34.Size = new Size(94, 20);
+            this.label34.TabIndex = 67;
             this.label34.Text = "Pin Offset";
             this.label34.TextAlign = ContentAlignment.BottomLeft;
-            this.pinOffset.Location = new Point(0x1c8, 0x80);
-            NumericUpDown num = this.pinOffset;
-            int[] bits = new int[4];
-            bits[0] = 15;
-            num.Maximum = new decimal(bits);
+            this.pinOffset.Location = new Point(456, 128);
+            this.pinOffset.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
             this.pinOffset.Name = "pinOffset";
-            this.pinOffset.Size = new Size(0x38, 20);
-            this.pinOffset.TabIndex = 0x42;
-            NumericUpDown num2 = this.pinOffset;
-            int[] numArray2 = new int[4];
-            numArray2[0] = 4;
-            num2.Value = new decimal(numArray2);
+            this.pinOffset.Size = new Size(56, 20);
+            this.pinOffset.TabIndex = 66;
+            this.pinOffset.Value = new decimal(new int[] { 4, 0, 0, 0 });
             this.timerVal01.Enabled = false;
-            this.timerVal01.Location = new Point(0x139, 0x40);
-            NumericUpDown down = this.timerVal01;
-            int[] numArray3 = new int[4];
-            numArray3[0] = 0xffff;
-            down.Maximum = new decimal(numArray3);
+            this.timerVal01.Location = new Point(313, 64);
+            this.timerVal01.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
             this.timerVal01.Name = "timerVal01";
-            this.timerVal01.Size = new Size(0x60, 20);
-            this.timerVal01.TabIndex = 0x41;
-            NumericUpDown down2 = this.timerVal01;
-            int[] numArray4 = new int[4];
-            numArray4[0] = 1;
-            down2.Value = new decimal(numArray4);
+            this.timerVal01.Size = new Size(96, 20);
+            this.timerVal01.TabIndex = 65;
+            this.timerVal01.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.timerVal01.Leave += new EventHandler(this.timerValLeave);
             this.timerVal00.Enabled = false;
-            this.timerVal00.Location = new Point(0x139, 40);
-            NumericUpDown down3 = this.timerVal00;
-            int[] numArray5 = new int[4];
-            numArray5[0] = 0xffff;
-            down3.Maximum = new decimal(numArray5);
+            this.timerVal00.Location = new Point(313, 40);
+            this.timerVal00.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
             this.timerVal00.Name = "timerVal00";
-            this.timerVal00.Size = new Size(0x60, 20);
-            this.timerVal00.TabIndex = 0x40;
-            NumericUpDown down4 = this.timerVal00;
-            int[] numArray6 = new int[4];
-            numArray6[0] = 1;
-            down4.Value = new decimal(numArray6);
+            this.timerVal00.Size = new Size(96, 20);
+            this.timerVal00.TabIndex = 64;
+            this.timerVal00.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.timerVal00.Leave += new EventHandler(this.timerValLeave);
             this.label33.ForeColor = Color.Black;
-            this.label33.Location = new Point(8, 0x15);
+            this.label33.Location = new Point(8, 21);
             this.label33.Name = "label33";
-            this.label33.Size = new Size(0x48, 0x22);
-            this.label33.TabIndex = 0x3f;
+            this.label33.Size = new Size(72, 34);
+            this.label33.TabIndex = 63;
             this.label33.Text = "# of Timers Enabled";
             this.label33.TextAlign = ContentAlignment.MiddleLeft;
-            this.numTimerEnabled.Location = new Point(8, 0x38);
-            NumericUpDown down5 = this.numTimerEnabled;
-            int[] numArray7 = new int[4];
-            numArray7[0] = 2;
-            down5.Maximum = new decimal(numArray7);
+            this.numTimerEnabled.Location = new Point(8, 56);
+            this.numTimerEnabled.Maximum = new decimal(new int[] { 2, 0, 0, 0 });
             this.numTimerEnabled.Name = "numTimerEnabled";
-            this.numTimerEnabled.Size = new Size(0x38, 20);
-            this.numTimerEnabled.TabIndex = 0x3e;
+            this.numTimerEnabled.Size = new Size(56, 20);
+            this.numTimerEnabled.TabIndex = 62;
             this.numTimerEnabled.ValueChanged += new EventHandler(this.numTimerEnabled_ValueChanged);
-            this.timerCD.Location = new Point(0x80, 0x70);
-            NumericUpDown down6 = this.timerCD;
-            int[] numArray8 = new int[4];
-            numArray8[0] = 0xff;
-            down6.Maximum = new decimal(numArray8);
+            this.timerCD.Location = new Point(128, 112);
+            this.timerCD.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             this.timerCD.Name = "timerCD";
-            this.timerCD.Size = new Size(0x40, 20);
-            this.timerCD.TabIndex = 0x3d;
-            NumericUpDown down7 = this.timerCD;
-            int[] numArray9 = new int[4];
-            numArray9[0] = 1;
-            down7.Value = new decimal(numArray9);
+            this.timerCD.Size = new Size(64, 20);
+            this.timerCD.TabIndex = 61;
+            this.timerCD.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.timerCD.Visible = false;
             this.timerBCBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.timerBCBox.Location = new Point(8, 0x70);
+            this.timerBCBox.Location = new Point(8, 112);
             this.timerBCBox.Name = "timerBCBox";
-            this.timerBCBox.Size = new Size(0x68, 0x15);
+            this.timerBCBox.Size = new Size(104, 21);
             this.timerBCBox.TabIndex = 60;
-            this.timerBCBox.SelectedIndexChanged += new EventHandler(this.timerBCBox_SelectionChangeCommitted);
+            this.timerBCBox.SelectedIndexChanged += new EventHandler(this.timerBCBox_SelectedIndexChanged);
             this.label32.ForeColor = Color.Black;
             this.label32.ImageAlign = ContentAlignment.BottomLeft;
-            this.label32.Location = new Point(0x7f, 0x60);
+            this.label32.Location = new Point(127, 96);
             this.label32.Name = "label32";
-            this.label32.Size = new Size(0xa6, 20);
-            this.label32.TabIndex = 0x3b;
+            this.label32.Size = new Size(166, 20);
+            this.label32.TabIndex = 59;
             this.label32.Text = "TimerClockDivisor";
             this.label31.ForeColor = Color.Black;
             this.label31.ImageAlign = ContentAlignment.BottomLeft;
-            this.label31.Location = new Point(7, 0x60);
+            this.label31.Location = new Point(7, 96);
             this.label31.Name = "label31";
             this.label31.Size = new Size(100, 20);
-            this.label31.TabIndex = 0x3a;
+            this.label31.TabIndex = 58;
             this.label31.Text = "TimerClockBase";
             this.timerModeBox01.DropDownStyle = ComboBoxStyle.DropDownList;
             this.timerModeBox01.Enabled = false;
-            this.timerModeBox01.Location = new Point(0x85, 0x40);
+            this.timerModeBox01.Location = new Point(133, 64);
             this.timerModeBox01.Name = "timerModeBox01";
-            this.timerModeBox01.Size = new Size(0xa8, 0x15);
-            this.timerModeBox01.TabIndex = 0x39;
+            this.timerModeBox01.Size = new Size(168, 21);
+            this.timerModeBox01.TabIndex = 57;
             this.timerModeBox01.SelectionChangeCommitted += new EventHandler(this.timerModeBox01_SelectionChangeCommitted);
             this.counterCB01.CheckAlign = ContentAlignment.MiddleCenter;
             this.counterCB01.ForeColor = Color.Black;
-            this.counterCB01.Location = new Point(80, 0x40);
+            this.counterCB01.Location = new Point(80, 64);
             this.counterCB01.Name = "counterCB01";
-            this.counterCB01.Size = new Size(0x18, 20);
-            this.counterCB01.TabIndex = 0x33;
+            this.counterCB01.Size = new Size(24, 20);
+            this.counterCB01.TabIndex = 51;
             this.counterCB00.CheckAlign = ContentAlignment.MiddleCenter;
             this.counterCB00.ForeColor = Color.Black;
             this.counterCB00.Location = new Point(80, 40);
             this.counterCB00.Name = "counterCB00";
-            this.counterCB00.Size = new Size(0x18, 20);
+            this.counterCB00.Size = new Size(24, 20);
             this.counterCB00.TabIndex = 50;
             this.counterLabel01.ForeColor = Color.Black;
-            this.counterLabel01.Location = new Point(7, 0x40);
+            this.counterLabel01.Location = new Point(7, 64);
             this.counterLabel01.Name = "counterLabel01";
-            this.counterLabel01.Size = new Size(0x42, 20);
-            this.counterLabel01.TabIndex = 0x31;
+            this.counterLabel01.Size = new Size(66, 20);
+            this.counterLabel01.TabIndex = 49;
             this.counterLabel01.Text = "Counter 1";
             this.counterLabel01.TextAlign = ContentAlignment.MiddleCenter;
             this.counterLabel00.ForeColor = Color.Black;
             this.counterLabel00.Location = new Point(7, 40);
             this.counterLabel00.Name = "counterLabel00";
-            this.counterLabel00.Size = new Size(0x42, 20);
-            this.counterLabel00.TabIndex = 0x30;
+            this.counterLabel00.Size = new Size(66, 20);
+            this.counterLabel00.TabIndex = 48;
             this.counterLabel00.Text = "Counter 0";
             this.counterLabel00.TextAlign = ContentAlignment.MiddleCenter;
             this.label21.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label21.Location = new Point(0x139, 0x10);
+            this.label21.Location = new Point(313, 16);
             this.label21.Name = "label21";
             this.label21.Size = new Size(80, 20);
-            this.label21.TabIndex = 0x2f;
+            this.label21.TabIndex = 47;
             this.label21.Text = "Value";
             this.label21.TextAlign = ContentAlignment.MiddleCenter;
             this.label20.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label20.Location = new Point(0x85, 0x10);
+            this.label20.Location = new Point(133, 16);
             this.label20.Name = "label20";
             this.label20.Size = new Size(160, 20);
-            this.label20.TabIndex = 0x2e;
+            this.label20.TabIndex = 46;
             this.label20.Text = "Mode";
             this.label20.TextAlign = ContentAlignment.MiddleCenter;
             this.timerLabel01.ForeColor = Color.Black;
-            this.timerLabel01.Location = new Point(0x49, 0x40);
+            this.timerLabel01.Location = new Point(73, 64);
             this.timerLabel01.Name = "timerLabel01";
             this.timerLabel01.Size = new Size(60, 20);
-            this.timerLabel01.TabIndex = 0x2d;
+            this.timerLabel01.TabIndex = 45;
             this.timerLabel01.Text = "Timer 1";
             this.timerLabel01.TextAlign = ContentAlignment.MiddleCenter;
             this.timerLabel00.ForeColor = Color.Black;
-            this.timerLabel00.Location = new Point(0x49, 40);
+            this.timerLabel00.Location = new Point(73, 40);
             this.timerLabel00.Name = "timerLabel00";
             this.timerLabel00.Size = new Size(60, 20);
-            this.timerLabel00.TabIndex = 0x2c;
+            this.timerLabel00.TabIndex = 44;
             this.timerLabel00.Text = "Timer 0";
             this.timerLabel00.TextAlign = ContentAlignment.MiddleCenter;
             this.timerModeBox00.DropDownStyle = ComboBoxStyle.DropDownList;
             this.timerModeBox00.Enabled = false;
-            this.timerModeBox00.Location = new Point(0x85, 40);
+            this.timerModeBox00.Location = new Point(133, 40);
             this.timerModeBox00.Name = "timerModeBox00";
-            this.timerModeBox00.Size = new Size(0xa8, 0x15);
-            this.timerModeBox00.TabIndex = 0x2b;
-            this.timerModeBox00.SelectionChangeCommitted += new EventHandler(this.timerModeBox00_SelectedIndexChanged);
-            this.panel1.BackColor = Color.FromArgb(0xf4, 0xf4, 0xf4);
+            this.timerModeBox00.Size = new Size(168, 21);
+            this.timerModeBox00.TabIndex = 43;
+            this.timerModeBox00.SelectionChangeCommitted += new EventHandler(this.timerModeBox00_SelectionChangeCommitted);
+            this.panel1.BackColor = Color.FromArgb(244, 244, 244);
             this.panel1.BorderStyle = BorderStyle.Fixed3D;
             this.panel1.Controls.Add(this.cancelButton);
             this.panel1.Controls.Add(this.okButton);
@@ -420,15 +393,15 @@ namespace MiraTix
             this.panel1.Controls.Add(this.groupBox2);
             this.panel1.Location = new Point(8, 8);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(0x235, 0xc0);
-            this.panel1.TabIndex = 0x4c;
+            this.panel1.Size = new Size(565, 192);
+            this.panel1.TabIndex = 76;
             this.cancelButton.BackColor = Color.Gray;
             this.cancelButton.DialogResult = DialogResult.Cancel;
             this.cancelButton.ForeColor = Color.White;
-            this.cancelButton.Location = new Point(0x1c8, 160);
+            this.cancelButton.Location = new Point(456, 160);
             this.cancelButton.Name = "cancelButton";
-            this.cancelButton.Size = new Size(0x4b, 0x17);
-            this.cancelButton.TabIndex = 0x4d;
+            this.cancelButton.Size = new Size(75, 23);
+            this.cancelButton.TabIndex = 77;
             this.cancelButton.Text = "Cancel";
             this.cancelButton.UseVisualStyleBackColor = false;
             this.cancelButton.Click += new EventHandler(this.cancelButton_Click);
@@ -437,8 +410,8 @@ namespace MiraTix
             this.okButton.ForeColor = Color.White;
             this.okButton.Location = new Point(360, 160);
             this.okButton.Name = "okButton";
-            this.okButton.Size = new Size(0x4b, 0x17);
-            this.okButton.TabIndex = 0x4c;
+            this.okButton.Size = new Size(75, 23);
+            this.okButton.TabIndex = 76;
             this.okButton.Text = "OK";
             this.okButton.UseVisualStyleBackColor = false;
             this.okButton.Click += new EventHandler(this.okButton_Click);
@@ -460,8 +433,8 @@ namespace MiraTix
             this.groupBox1.ForeColor = Color.Red;
             this.groupBox1.Location = new Point(8, 8);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(0x1a0, 0x90);
-            this.groupBox1.TabIndex = 0x4a;
+            this.groupBox1.Size = new Size(416, 144);
+            this.groupBox1.TabIndex = 74;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Timers";
             this.groupBox2.BackColor = Color.Transparent;
@@ -471,27 +444,27 @@ namespace MiraTix
             this.groupBox2.Controls.Add(this.counterLabel01);
             this.groupBox2.Controls.Add(this.counterLabel00);
             this.groupBox2.ForeColor = Color.Red;
-            this.groupBox2.Location = new Point(0x1b1, 8);
+            this.groupBox2.Location = new Point(433, 8);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new Size(120, 0x58);
-            this.groupBox2.TabIndex = 0x4b;
+            this.groupBox2.Size = new Size(120, 88);
+            this.groupBox2.TabIndex = 75;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Counters";
-            base.AcceptButton = this.okButton;
-            base.AutoScaleBaseSize = new Size(5, 13);
+            this.AcceptButton = this.okButton;
+            this.AutoScaleBaseSize = new Size(5, 13);
             this.AutoSize = true;
             this.BackColor = Color.Black;
-            base.CancelButton = this.cancelButton;
-            base.ClientSize = new Size(0x245, 0xce);
-            base.Controls.Add(this.panel1);
-            base.FormBorderStyle = FormBorderStyle.Fixed3D;
-            base.Icon = (Icon) resources.GetObject("$this.Icon");
-            base.MaximizeBox = false;
-            base.Name = "U3ConfigTCForm";
-            base.SizeGripStyle = SizeGripStyle.Hide;
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.CancelButton = this.cancelButton;
+            this.ClientSize = new Size(581, 206);
+            this.Controls.Add(this.panel1);
+            this.FormBorderStyle = FormBorderStyle.Fixed3D;
+            this.Icon = (Icon) resources.GetObject("$this.Icon");
+            this.MaximizeBox = false;
+            this.Name = "U3ConfigTCForm";
+            this.SizeGripStyle = SizeGripStyle.Hide;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Configure Timers and Counters";
-            base.Load += new EventHandler(this.U3ConfigTCForm_Load);
+            this.Load += new EventHandler(this.U3ConfigTCForm_Load);
             ((ISupportInitialize) this.pinOffset).EndInit();
             ((ISupportInitialize) this.timerVal01).EndInit();
             ((ISupportInitialize) this.timerVal00).EndInit();
@@ -500,7 +473,7 @@ namespace MiraTix
             this.panel1.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         private void counterCB00_CheckedChanged(object sender, EventArgs e)
@@ -518,39 +491,39 @@ namespace MiraTix
         /// </summary>
         private void addDigitalConfig()
         {
-            int num = Convert.ToInt32(pinOffset.Value);
-            int num2 = Convert.ToInt32(numTimerEnabled.Value);
-            int num3 = 0;
-            if (num2 == 1)
+            int offset = Convert.ToInt32(pinOffset.Value);
+            int timersEnabled = Convert.ToInt32(numTimerEnabled.Value);
+            int pinsUsed = 0;
+            if (timersEnabled == 1)
             {
-                LJUD.AddRequest(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, num, 0.0, 0, 0.0);
-                num3 = 1;
+                LJUD.AddRequest(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, offset, 0.0, 0, 0.0);
+                pinsUsed = 1;
             }
-            if (num2 == 2)
+            if (timersEnabled == 2)
             {
-                LJUD.AddRequest(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, num, 0.0, 0, 0.0);
-                LJUD.AddRequest(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, num + 1, 0.0, 0, 0.0);
-                num3 = 2;
+                LJUD.AddRequest(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, offset, 0.0, 0, 0.0);
+                LJUD.AddRequest(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, offset + 1, 0.0, 0, 0.0);
+                pinsUsed = 2;
             }
             if (counterCB00.Checked)
             {
-                // num3 counts the pins already used by timers, so each counter takes the next free
-                // pin.
-                LJUD.AddRequest(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, num + num3, 0.0, 0, 0.0);
-                num3++;
+                // pinsUsed counts the pins already used by timers, so each counter takes the next
+                // free pin.
+                LJUD.AddRequest(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, offset + pinsUsed, 0.0, 0, 0.0);
+                pinsUsed++;
             }
             if (counterCB01.Checked)
             {
-                LJUD.AddRequest(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, num + num3, 0.0, 0, 0.0);
+                LJUD.AddRequest(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, offset + pinsUsed, 0.0, 0, 0.0);
             }
         }
 
         private void addTimerCounterConfig()
         {
-            int num = Convert.ToInt32(pinOffset.Value);
-            int num2 = Convert.ToInt32(numTimerEnabled.Value);
-            LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_COUNTER_PIN_OFFSET, (double) num, 0, 0.0);
-            LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.NUMBER_TIMERS_ENABLED, (double) num2, 0, 0.0);
+            int offset = Convert.ToInt32(pinOffset.Value);
+            int timersEnabled = Convert.ToInt32(numTimerEnabled.Value);
+            LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_COUNTER_PIN_OFFSET, offset, 0, 0.0);
+            LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.NUMBER_TIMERS_ENABLED, timersEnabled, 0, 0.0);
             if (counterCB00.Checked)
             {
                 LJUD.AddRequest(handle, LJUD.IO.PUT_COUNTER_ENABLE, 0, 1.0, 0, 0.0);
@@ -576,11 +549,10 @@ namespace MiraTix
         /// </summary>
         private void addTimerClock()
         {
-            bool flag = false;
+            bool useDivisor = false;
             if (aboveHWVer120)
             {
-                int index = Convert.ToInt32(timerBCBox.SelectedIndex);
-                switch (index)
+                switch (timerBCBox.SelectedIndex)
                 {
                     case 0:
                         LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_CLOCK_BASE, 20.0, 0, 0.0);
@@ -596,28 +568,28 @@ namespace MiraTix
 
                     case 3:
                         LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_CLOCK_BASE, 23.0, 0, 0.0);
-                        flag = true;
+                        useDivisor = true;
                         break;
 
                     case 4:
                         LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_CLOCK_BASE, 24.0, 0, 0.0);
-                        flag = true;
+                        useDivisor = true;
                         break;
 
                     case 5:
                         LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_CLOCK_BASE, 25.0, 0, 0.0);
-                        flag = true;
+                        useDivisor = true;
                         break;
 
                     case 6:
                         LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_CLOCK_BASE, 26.0, 0, 0.0);
-                        flag = true;
+                        useDivisor = true;
                         break;
                 }
             }
             else
             {
-                switch (Convert.ToInt32(timerBCBox.SelectedIndex))
+                switch (timerBCBox.SelectedIndex)
                 {
                     case 0:
                         LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_CLOCK_BASE, 10.0, 0, 0.0);
@@ -633,26 +605,26 @@ namespace MiraTix
 
                     case 3:
                         LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_CLOCK_BASE, 13.0, 0, 0.0);
-                        flag = true;
+                        useDivisor = true;
                         break;
 
                     case 4:
                         LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_CLOCK_BASE, 14.0, 0, 0.0);
-                        flag = true;
+                        useDivisor = true;
                         break;
 
                     case 5:
                         LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_CLOCK_BASE, 15.0, 0, 0.0);
-                        flag = true;
+                        useDivisor = true;
                         break;
 
                     case 6:
                         LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_CLOCK_BASE, 16.0, 0, 0.0);
-                        flag = true;
+                        useDivisor = true;
                         break;
                 }
             }
-            if (flag)
+            if (useDivisor)
             {
                 LJUD.AddRequest(handle, LJUD.IO.PUT_CONFIG, LJUD.CHANNEL.TIMER_CLOCK_DIVISOR, Convert.ToDouble(timerCD.Value), 0, 0.0);
             }
@@ -664,19 +636,18 @@ namespace MiraTix
         /// </summary>
         private void addTimerMode()
         {
-            int num = 0;
-            double num2 = 0.0;
+            int modeIndex = 0;
             for (int i = 0; i < numTimerEnabled.Value; i++)
             {
                 if (i == 0)
                 {
-                    num = timerModeBox00.SelectedIndex;
+                    modeIndex = timerModeBox00.SelectedIndex;
                 }
                 if (i == 1)
                 {
-                    num = timerModeBox01.SelectedIndex;
+                    modeIndex = timerModeBox01.SelectedIndex;
                 }
-                switch (num)
+                switch (modeIndex)
                 {
                     case 0:
                         LJUD.AddRequest(handle, LJUD.IO.PUT_TIMER_MODE, i, 0.0, 0, 0.0);
@@ -734,13 +705,11 @@ namespace MiraTix
                 }
                 if (timerVal00.Visible && (i == 0))
                 {
-                    num2 = Convert.ToDouble(timerVal00.Value);
-                    LJUD.AddRequest(handle, LJUD.IO.PUT_TIMER_VALUE, 0, num2, 0, 0.0);
+                    LJUD.AddRequest(handle, LJUD.IO.PUT_TIMER_VALUE, 0, Convert.ToDouble(timerVal00.Value), 0, 0.0);
                 }
                 if (timerVal01.Visible && (i == 1))
                 {
-                    num2 = Convert.ToDouble(timerVal01.Value);
-                    LJUD.AddRequest(handle, LJUD.IO.PUT_TIMER_VALUE, 1, num2, 0, 0.0);
+                    LJUD.AddRequest(handle, LJUD.IO.PUT_TIMER_VALUE, 1, Convert.ToDouble(timerVal01.Value), 0, 0.0);
                 }
             }
         }
@@ -752,28 +721,28 @@ namespace MiraTix
         private void getDigitalConfig()
         {
             int channel = Convert.ToInt32(pinOffset.Value);
-            int num2 = Convert.ToInt32(numTimerEnabled.Value);
-            int num3 = 0;
+            int timersEnabled = Convert.ToInt32(numTimerEnabled.Value);
+            int pinsUsed = 0;
             double dblValue = 0.0;
-            if (num2 == 1)
+            if (timersEnabled == 1)
             {
                 LJUD.GetResult(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, (LJUD.CHANNEL) channel, ref dblValue);
-                num3 = 1;
+                pinsUsed = 1;
             }
-            if (num2 == 2)
+            if (timersEnabled == 2)
             {
                 LJUD.GetResult(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, (LJUD.CHANNEL) channel, ref dblValue);
                 LJUD.GetResult(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, (LJUD.CHANNEL) (channel + 1), ref dblValue);
-                num3 = 2;
+                pinsUsed = 2;
             }
             if (counterCB00.Checked)
             {
-                LJUD.GetResult(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, (LJUD.CHANNEL) (channel + num3), ref dblValue);
-                num3++;
+                LJUD.GetResult(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, (LJUD.CHANNEL) (channel + pinsUsed), ref dblValue);
+                pinsUsed++;
             }
             if (counterCB01.Checked)
             {
-                LJUD.GetResult(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, (LJUD.CHANNEL) (channel + num3), ref dblValue);
+                LJUD.GetResult(handle, LJUD.IO.PUT_ANALOG_ENABLE_BIT, (LJUD.CHANNEL) (channel + pinsUsed), ref dblValue);
             }
         }
 
@@ -783,17 +752,17 @@ namespace MiraTix
         /// </summary>
         private void getTimerMode()
         {
-            double num = 0.0;
+            double dblValue = 0.0;
             for (int i = 0; i < numTimerEnabled.Value; i++)
             {
-                LJUD.GetResult(handle, LJUD.IO.PUT_TIMER_MODE, (LJUD.CHANNEL) i, ref num);
+                LJUD.GetResult(handle, LJUD.IO.PUT_TIMER_MODE, (LJUD.CHANNEL) i, ref dblValue);
                 if (timerVal00.Visible && (i == 0))
                 {
-                    LJUD.GetResult(handle, LJUD.IO.PUT_TIMER_VALUE, (LJUD.CHANNEL) 0, ref num);
+                    LJUD.GetResult(handle, LJUD.IO.PUT_TIMER_VALUE, (LJUD.CHANNEL) 0, ref dblValue);
                 }
                 if (timerVal01.Visible && (i == 1))
                 {
-                    LJUD.GetResult(handle, LJUD.IO.PUT_TIMER_VALUE, (LJUD.CHANNEL) 1, ref num);
+                    LJUD.GetResult(handle, LJUD.IO.PUT_TIMER_VALUE, (LJUD.CHANNEL) 1, ref dblValue);
                 }
             }
         }
@@ -854,15 +823,15 @@ namespace MiraTix
                 LJUD.GoOne(handle);
                 getTimerMode();
             }
-            catch (LabJackUDException exception)
+            catch (LabJackUDException e)
             {
-                error = "TC Config error 0: " + exception.LJUDError + " Excep: :" + exception.ToString() + " |";
+                error = "TC Config error 0: " + e.LJUDError + " Excep: :" + e.ToString() + " |";
                 Console.WriteLine(error);
                 return;
             }
-            catch (Exception exception2)
+            catch (Exception e)
             {
-                error = "TC Config error 1: " + exception2.ToString();
+                error = "TC Config error 1: " + e.ToString();
                 Console.WriteLine(error);
                 return;
             }
@@ -911,7 +880,7 @@ namespace MiraTix
             exitOK = false;
         }
 
-        private void timerBCBox_SelectionChangeCommitted(object sender, EventArgs e)
+        private void timerBCBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             checkTimerBCBox();
         }
@@ -980,7 +949,7 @@ namespace MiraTix
             }
         }
 
-        private void timerModeBox00_SelectedIndexChanged(object sender, EventArgs e)
+        private void timerModeBox00_SelectionChangeCommitted(object sender, EventArgs e)
         {
             checkTimerModeBox00(0);
         }
