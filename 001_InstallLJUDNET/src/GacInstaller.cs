@@ -12,15 +12,15 @@ namespace InstallLJUDNET
             string sPath = "LJUDDotNet.dll";
             if (args.Length > 0)
             {
-                int q = 0;
+                int argCount = 0;
                 // Arguments are rejoined with single spaces, so an unquoted path containing spaces
                 // still arrives as one path.
                 foreach (string s in args)
                 {
-                    if (q == 0)
+                    if (argCount == 0)
                     {
-                        q++;
-                        sPath = "" + s;
+                        argCount++;
+                        sPath = s;
                     }
                     else
                     {

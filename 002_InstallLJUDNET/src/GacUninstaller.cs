@@ -24,7 +24,7 @@ namespace InstallLJUDNET
 					if(ArgCount == 0)
 					{
 						ArgCount ++;
-						File = Argument ?? "";
+						File = Argument;
 					}else
 					{
 						// Arguments are joined with single spaces, so a path the shell split at
@@ -37,7 +37,7 @@ namespace InstallLJUDNET
 
 			try
 			{
-				((_Publish)p).GacRemove(File);
+				p.GacRemove(File);
 			}
 			catch (Exception e)
 			{
@@ -52,7 +52,7 @@ namespace InstallLJUDNET
 				File = "LabJack.LJM.dll";
 				try
 				{
-					((_Publish)p).GacRemove(File);
+					p.GacRemove(File);
 				}
 				catch (Exception e)
 				{

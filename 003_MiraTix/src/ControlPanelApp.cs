@@ -750,13 +750,13 @@ namespace MiraTix
             int retNumFound = 0;
             int[] serials = new int[128];
             int[] localIDs = new int[128];
-            double[] locIds = new double[128];
-            if (devType == 3) alreadyOpenU3 = 0;
-            if (devType == 6) alreadyOpenU6 = 0;
-            if (devType == 9) alreadyOpenUE9 = 0;
+            double[] addresses = new double[128];
+            if (devType == (int)LabJackUD.LJUD.DEVICE.U3) alreadyOpenU3 = 0;
+            if (devType == (int)LabJackUD.LJUD.DEVICE.U6) alreadyOpenU6 = 0;
+            if (devType == (int)LabJackUD.LJUD.DEVICE.UE9) alreadyOpenUE9 = 0;
             try
             {
-                LabJackUD.LJUD.ListAll((LabJackUD.LJUD.DEVICE)devType, (LabJackUD.LJUD.CONNECTION)LabJackUD.LJUD.CONNECTION.USB, ref retNumFound, serials, localIDs, locIds);
+                LabJackUD.LJUD.ListAll((LabJackUD.LJUD.DEVICE)devType, LabJackUD.LJUD.CONNECTION.USB, ref retNumFound, serials, localIDs, addresses);
             }
             catch (Exception exc)
             {
@@ -774,9 +774,9 @@ namespace MiraTix
                 // "Already Open".
                 if (serials[i] == 1010)
                 {
-                    if (devType == 3) alreadyOpenU3++;
-                    if (devType == 6) alreadyOpenU6++;
-                    if (devType == 9) alreadyOpenUE9++;
+                    if (devType == (int)LabJackUD.LJUD.DEVICE.U3) alreadyOpenU3++;
+                    if (devType == (int)LabJackUD.LJUD.DEVICE.U6) alreadyOpenU6++;
+                    if (devType == (int)LabJackUD.LJUD.DEVICE.UE9) alreadyOpenUE9++;
                 }
                 else
                 {
@@ -883,14 +883,14 @@ namespace MiraTix
 
 			devicesTV.Sorted = false;
 
-            int i2 = 0;
-            // i2 counts the child nodes of this root, so Nodes[i2] always refers to the node added
-            // just above.
+            int nodeIndex = 0;
+            // nodeIndex counts the child nodes of this root, so Nodes[nodeIndex] always refers to
+            // the node added just above.
             foreach (double i in locIdHash.Keys) {
                 devicesTV.Nodes[0].Nodes.Add(new TreeNode("" + (int)i));
                 if (((double[])locIdHash[i])[0] != -1)
                 {
-                    devicesTV.Nodes[0].Nodes[i2].Nodes.Add(new TreeNode("USB - " + (Int32)((double[])locIdHash[i])[0]));
+                    devicesTV.Nodes[0].Nodes[nodeIndex].Nodes.Add(new TreeNode("USB - " + (Int32)((double[])locIdHash[i])[0]));
                 }
                 if (((double[])locIdHash[i])[1] != -1 || ((double[])locIdHash[i])[2] != -1)
                 {
@@ -915,7 +915,7 @@ namespace MiraTix
                         sip += ".";
                         sip += ip & 0xff;
 
-                        devicesTV.Nodes[0].Nodes[i2].Nodes.Add(new TreeNode("TCP - " + sip));
+                        devicesTV.Nodes[0].Nodes[nodeIndex].Nodes.Add(new TreeNode("TCP - " + sip));
                         // foundIPs lets addIPDevices keep addresses that answered out of the "Not
                         // Found" list.
                         foundIPs.Add(sip);
@@ -932,28 +932,28 @@ namespace MiraTix
                         sip += ".";
                         sip += ip & 0xff;
 
-                        devicesTV.Nodes[0].Nodes[i2].Nodes.Add(new TreeNode("UDP - " + sip));
+                        devicesTV.Nodes[0].Nodes[nodeIndex].Nodes.Add(new TreeNode("UDP - " + sip));
                         foundIPs.Add(sip);
                     }
                 }
-                i2++;
+                nodeIndex++;
             }
 
-            i2 = 0;
+            nodeIndex = 0;
 			foreach (Double i in u3IdHash.Keys)
 			{
 				devicesTV.Nodes[1].Nodes.Add(new TreeNode("" + (uint)i));
-                devicesTV.Nodes[1].Nodes[i2].Nodes.Add(new TreeNode("USB - " + (Int32)(Double)u3IdHash[i]));
+                devicesTV.Nodes[1].Nodes[nodeIndex].Nodes.Add(new TreeNode("USB - " + (Int32)(Double)u3IdHash[i]));
 
-			    i2++;
+			    nodeIndex++;
 			}
-            i2 = 0;
+            nodeIndex = 0;
             foreach (Double i in u6IdHash.Keys)
             {
                 devicesTV.Nodes[2].Nodes.Add(new TreeNode("" + (uint)i));
-                devicesTV.Nodes[2].Nodes[i2].Nodes.Add(new TreeNode("USB - " + (Int32)(Double)u6IdHash[i]));
+                devicesTV.Nodes[2].Nodes[nodeIndex].Nodes.Add(new TreeNode("USB - " + (Int32)(Double)u6IdHash[i]));
 
-                i2++;
+                nodeIndex++;
             }
 			// TCPDevices also holds the units opened from UDP replies, so subtracting the UDP
 			// count leaves those reached only through a saved address. For example, 3 TCP and 2
@@ -1051,13 +1051,13 @@ namespace MiraTix
 				TCPdev [] tcpa = new TCPdev[UDPDevices.Count];
 				Thread [] tha = new Thread[UDPDevices.Count];
 				int i = 0;
-				foreach(double iip in UDPDevices.Keys)
+				foreach(double serial in UDPDevices.Keys)
 				{
-					double ip = ((LabJack.LabJackUD.UE9)UDPDevices[iip]).ip;
+					double ip = ((LabJack.LabJackUD.UE9)UDPDevices[serial]).ip;
 					tcpa[i] = new TCPdev();
 					tcpa[i].ip = ip;
 					tcpa[i].TCPDevices = this.TCPDevices;
-					tcpa[i].sernum = iip;
+					tcpa[i].sernum = serial;
 					tcpa[i].TCPDeviceErrors = TCPDeviceErrors;
 					tcpa[i].TCPDeviceWarnings = TCPDeviceWarnings;
 					tcpa[i].TCPDeviceIPAddr = TCPDeviceIPAddr;
@@ -1382,8 +1382,8 @@ namespace MiraTix
 
 		private void menuItem8_Click(object sender, System.EventArgs e)
 		{
-			AboutForm hform = new AboutForm(useEth);
-			hform.ShowDialog();
+			AboutForm aboutForm = new AboutForm(useEth);
+			aboutForm.ShowDialog();
 		}
 
 		private void pictureBox1_Click(object sender, System.EventArgs e)

@@ -51,9 +51,9 @@ namespace MiraTix
 			{
 				// eGet takes the count by ref, so it is reset to 8 before each call rather than
 				// reusing whatever the previous call left in it.
-				unsignedBytesCnt = (double)8;
+				unsignedBytesCnt = 8;
 				LJUD.eGet(ljHandle, LJUD.IO.EXTENDED_FEATURE, 0, ref unsignedBytesCnt, command);
-				unsignedBytesCnt = (double)8;
+				unsignedBytesCnt = 8;
 				LJUD.eGet(ljHandle, LJUD.IO.GET_NEXT_EXTENDED_RESPONSE, 0, ref unsignedBytesCnt, response);
 			}
 			catch(Exception er)
@@ -65,10 +65,10 @@ namespace MiraTix
 			checksum16 = Checksum.extendedChecksum16(response, 8);
 			// Byte 5 holds the high byte of checksum16 and byte 4 the low byte. For 0x1234,
 			// response[5] must be 0x12 and response[4] 0x34. Byte 0 holds the 8-bit checksum.
-			if((byte)(((int)checksum16/256) & 255) != response[5] || (byte)(((int)checksum16) & 255) != response[4] || Checksum.extendedChecksum8(response) != response[0])
+			if((byte)((checksum16/256) & 255) != response[5] || (byte)(checksum16 & 255) != response[4] || Checksum.extendedChecksum8(response) != response[0])
 			{
 				// A checksum mismatch is reported as the driver's own message for that error code.
-				LJUD.ErrorToString((LJUD.LJUDERROR)1009, lErrorMessage);
+				LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, lErrorMessage);
 				return new string(lErrorMessage);
 			}
 
@@ -113,11 +113,11 @@ namespace MiraTix
 			// Send the command, get 40 byte response.
 			try
 			{
-				unsignedBytesCnt = (double)8;
+				unsignedBytesCnt = 8;
 				LJUD.eGet(ljHandle, LJUD.IO.EXTENDED_FEATURE, 0, ref unsignedBytesCnt, command);
 				// The count is set to 40 here so that the driver reads the whole response, not
 				// just the 8 bytes used for the command.
-				unsignedBytesCnt = (double)40;
+				unsignedBytesCnt = 40;
 				LJUD.eGet(ljHandle, LJUD.IO.GET_NEXT_EXTENDED_RESPONSE, 0, ref unsignedBytesCnt, response);
 			}
 			catch(Exception er)
@@ -127,9 +127,9 @@ namespace MiraTix
 
 			// Verify the checksums and the response header
 			checksum16 = Checksum.extendedChecksum16(response, 40);
-			if((byte)(((int)checksum16/256) & 255) != response[5] || (byte)(((int)checksum16) & 255) != response[4] || Checksum.extendedChecksum8(response) != response[0])
+			if((byte)((checksum16/256) & 255) != response[5] || (byte)(checksum16 & 255) != response[4] || Checksum.extendedChecksum8(response) != response[0])
 			{
-				LJUD.ErrorToString((LJUD.LJUDERROR)1009, lErrorMessage);
+				LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, lErrorMessage);
 				return new string(lErrorMessage);
 			}
 			// The header bytes are checked only after the checksums pass, so a corrupt packet

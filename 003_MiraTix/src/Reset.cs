@@ -359,10 +359,10 @@ namespace MiraTix
 					if(ue9Dev.eth != 0.0)
 					{
 						string IPAddress = "";
-						IPAddress += (((uint)ue9Dev.ip >> 24) & 255) + ".";
-						IPAddress += (((uint)ue9Dev.ip >> 16) & 255) + ".";
-						IPAddress += (((uint)ue9Dev.ip >> 8) & 255) + ".";
-						IPAddress += ((uint)ue9Dev.ip & 255);
+						IPAddress += ((ue9Dev.ip >> 24) & 255) + ".";
+						IPAddress += ((ue9Dev.ip >> 16) & 255) + ".";
+						IPAddress += ((ue9Dev.ip >> 8) & 255) + ".";
+						IPAddress += (ue9Dev.ip & 255);
 						LJUD.OpenLabJack((LJUD.DEVICE)this.prodID, LJUD.CONNECTION.ETHERNET, IPAddress, false, ref ue9Dev.ljhandle);
 					}
 					// This is a separate if, not an else. When both eth and usb are nonzero, the

@@ -3,7 +3,7 @@ using System;
 namespace MiraTix
 {
 	/// <summary>
-	/// Summary description for TimerCounter_C.
+	/// Summary description for TimerCounter.
 	/// </summary>
 	public class TimerCounter
 	{
@@ -63,7 +63,7 @@ namespace MiraTix
 			
 			// Device type 9 gets no pin offset request. The read-back below uses the same test, so
 			// it never asks for a result that was never queued.
-			if(deviceType != 9)
+			if(deviceType != (int)LabJack.LabJackUD.LJUD.DEVICE.UE9)
 			{
 				//Configure the timer/counter pin offset.
 				LabJack.LabJackUD.LJUD.AddRequest(this.ljHandle, LabJack.LabJackUD.LJUD.IO.PUT_CONFIG, LabJack.LabJackUD.LJUD.CHANNEL.TIMER_COUNTER_PIN_OFFSET, pinOffset, 0, 0);
@@ -80,7 +80,7 @@ namespace MiraTix
 			}
 
 			LabJack.LabJackUD.LJUD.GoOne(this.ljHandle);    //All the expected responses should be received.
-			if(deviceType != 9)
+			if(deviceType != (int)LabJack.LabJackUD.LJUD.DEVICE.UE9)
 			{
 				LabJack.LabJackUD.LJUD.GetResult(this.ljHandle, LabJack.LabJackUD.LJUD.IO.PUT_CONFIG, LabJack.LabJackUD.LJUD.CHANNEL.TIMER_COUNTER_PIN_OFFSET, ref dummy);
 			}
@@ -100,8 +100,8 @@ namespace MiraTix
 		{
 			double dummy = 0;
 
-			LabJack.LabJackUD.LJUD.AddRequest(this.ljHandle, LabJack.LabJackUD.LJUD.IO.PUT_CONFIG, LabJack.LabJackUD.LJUD.CHANNEL.TIMER_CLOCK_BASE, Convert.ToDouble(timerClockBase), 0, 0);
-			LabJack.LabJackUD.LJUD.AddRequest(this.ljHandle, LabJack.LabJackUD.LJUD.IO.PUT_CONFIG, LabJack.LabJackUD.LJUD.CHANNEL.TIMER_CLOCK_DIVISOR, Convert.ToDouble(timerClockDivisor), 0, 0);
+			LabJack.LabJackUD.LJUD.AddRequest(this.ljHandle, LabJack.LabJackUD.LJUD.IO.PUT_CONFIG, LabJack.LabJackUD.LJUD.CHANNEL.TIMER_CLOCK_BASE, timerClockBase, 0, 0);
+			LabJack.LabJackUD.LJUD.AddRequest(this.ljHandle, LabJack.LabJackUD.LJUD.IO.PUT_CONFIG, LabJack.LabJackUD.LJUD.CHANNEL.TIMER_CLOCK_DIVISOR, timerClockDivisor, 0, 0);
 
 			LabJack.LabJackUD.LJUD.GoOne(this.ljHandle);    //All the expected responses should be received.
 
@@ -121,10 +121,10 @@ namespace MiraTix
 			for(i=0; i<numTimers; i++)
 			{
 				//Channel is same as timer number.
-				LabJack.LabJackUD.LJUD.AddRequest(this.ljHandle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_MODE, i, Convert.ToDouble(timerMode[i]), 0, 0);
+				LabJack.LabJackUD.LJUD.AddRequest(this.ljHandle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_MODE, i, timerMode[i], 0, 0);
 				if(timerValue[i] != -1)
 				{
-					LabJack.LabJackUD.LJUD.AddRequest(this.ljHandle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, i, Convert.ToDouble(timerValue[i]), 0, 0);
+					LabJack.LabJackUD.LJUD.AddRequest(this.ljHandle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, i, timerValue[i], 0, 0);
 				}
 			}
 

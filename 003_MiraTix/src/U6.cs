@@ -110,7 +110,7 @@ namespace MiraTix
 
                 // Bit 3 of the last response byte is the only thing that marks the device as a
                 // Pro; every failed check above returns false instead of throwing.
-                return (((recBuffer[37] & 8) == 8) ? true : false); // Bit 3
+                return ((recBuffer[37] & 8) == 8); // Bit 3
 
             }
             catch
@@ -175,8 +175,8 @@ namespace MiraTix
 
         private double FPuint8ArrayToFPDouble(byte[] buffer, int startIndex)
         {
-            uint ExponentBits = 0;
-            uint MantissaBits = 0;
+            uint fractionBits = 0;
+            uint integerBits = 0;
             //Reads the 8-byte fixed point number in little-endian format from the buffer
 
             //Finding fractional and integer bits as uint
@@ -184,13 +184,13 @@ namespace MiraTix
             {
                 // Each byte is weighted by 256^i, so the first byte of each half is the least
                 // significant.
-                ExponentBits += (uint)(buffer[startIndex + i]) * Convert.ToUInt32(Math.Pow(2, i * 8));
-                MantissaBits += (uint)(buffer[startIndex + i + 4]) * Convert.ToUInt32(Math.Pow(2, i * 8));
+                fractionBits += (uint)(buffer[startIndex + i]) * Convert.ToUInt32(Math.Pow(2, i * 8));
+                integerBits += (uint)(buffer[startIndex + i + 4]) * Convert.ToUInt32(Math.Pow(2, i * 8));
             }
 
             // The low four bytes are the fraction and the high four the integer part, read as
             // signed; e.g. fraction 0x80000000 and integer 0xFFFFFFFF give -1 + 0.5 = -0.5.
-            return ((int)MantissaBits) + ExponentBits / 4294967296.0;
+            return ((int)integerBits) + fractionBits / 4294967296.0;
         }
 
     }

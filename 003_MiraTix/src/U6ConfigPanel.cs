@@ -629,18 +629,18 @@ namespace MiraTix
             LJUD.CHANNEL lChannel = 0;
             int lCall = 0;
             double lValue = 0;
-            double dummyInt = 0;
+            double dummyDouble = 0;
             if(numAdded > 0)
             {
                 try
                 {
                     LJUD.GoOne(u6Dev.ljhandle);
-                    LJUD.GetFirstResult(u6Dev.ljhandle, ref lnIOType, ref lChannel, ref lValue, ref lCall, ref dummyInt);
+                    LJUD.GetFirstResult(u6Dev.ljhandle, ref lnIOType, ref lChannel, ref lValue, ref lCall, ref dummyDouble);
 
                     //Get extra results until the driver reports there are no more
                     while(true)
                     {
-                        LJUD.GetNextResult(u6Dev.ljhandle, ref lnIOType, ref lChannel, ref lValue, ref lCall, ref dummyInt); 
+                        LJUD.GetNextResult(u6Dev.ljhandle, ref lnIOType, ref lChannel, ref lValue, ref lCall, ref dummyDouble); 
                     }
                 }
                 catch(LabJackUDException e)

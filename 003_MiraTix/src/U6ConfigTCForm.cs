@@ -112,7 +112,7 @@ namespace MiraTix
 
             // The modes and values are applied only when both arrays hold at least four entries;
             // otherwise the defaults from myInit stay.
-            if( timerModeValue.Length >= 4 && val.Length >= 4 )
+            if( timerModeValue.Length >= TIMERS && val.Length >= TIMERS )
             {
                 for( int i = 0; i < TIMERS; i++ )
                 {
@@ -382,7 +382,7 @@ namespace MiraTix
 			this.timerBCBox.Name = "timerBCBox";
 			this.timerBCBox.Size = new System.Drawing.Size(104, 21);
 			this.timerBCBox.TabIndex = 19;
-			this.timerBCBox.SelectedIndexChanged += new System.EventHandler(this.timerBCBox_SelectionChangeCommitted);
+			this.timerBCBox.SelectedIndexChanged += new System.EventHandler(this.timerBCBox_SelectedIndexChanged);
 			// 
 			// label32
 			// 
@@ -733,7 +733,7 @@ namespace MiraTix
             bool divisorEnabled = false;
 
             //timerBCBox
-            switch (Convert.ToInt32(timerBCBox.SelectedIndex))
+            switch (timerBCBox.SelectedIndex)
             {
                 case 0:
                     // The driver's clock base codes are 20..26 in the same order as timerBCList;
@@ -772,14 +772,10 @@ namespace MiraTix
 
         private void addTimerMode()
         {
-            int timerModeSelectedIndex = 0;
-            double timerValue = 0;
-
             // Only timers below the enabled count are set up; later timers are not sent any mode.
             for (int i = 0; i < numTimerEnabled.Value; i++)
             {
-                timerModeSelectedIndex = timerModeBox[i].SelectedIndex;
-                switch (timerModeSelectedIndex)
+                switch (timerModeBox[i].SelectedIndex)
                 {
                     case 0:
                         LabJack.LabJackUD.LJUD.AddRequest(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_MODE, i, 0, 0, 0); //put mode for timer i, 16-bit PWM
@@ -828,8 +824,7 @@ namespace MiraTix
                 // hidden values are never sent.
                 if (timerVal[i].Visible)
                 {
-                    timerValue = Convert.ToDouble(timerVal[i].Value);
-                    LabJack.LabJackUD.LJUD.AddRequest(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, i, timerValue, 0, 0);
+                    LabJack.LabJackUD.LJUD.AddRequest(handle, LabJack.LabJackUD.LJUD.IO.PUT_TIMER_VALUE, i, Convert.ToDouble(timerVal[i].Value), 0, 0);
 
                 }
 
@@ -982,7 +977,7 @@ namespace MiraTix
             exitOK = false;
         }
 
-        private void timerBCBox_SelectionChangeCommitted(object sender, System.EventArgs e)
+        private void timerBCBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             checkTimerBCBox();
         }
@@ -1036,27 +1031,27 @@ namespace MiraTix
 
         private void checkTimerModeBox(int option, int timerNum)
         {
-            int counterpair = 0;
+            int partner = 0;
 
-            if (timerNum >= 4 || timerNum < 0)
+            if (timerNum >= TIMERS || timerNum < 0)
                 return;
 
             if (timerNum % 2 == 0)
             {
-                counterpair = timerNum + 1;
+                partner = timerNum + 1;
             }
             else
             {
-                counterpair = timerNum - 1;
+                partner = timerNum - 1;
             }
 
             // Quadrature (index 8) is only kept on both timers of a pair, 0/1 or 2/3. When this
             // timer leaves quadrature, its enabled partner is reset to system timer low (index 9)
             // and re-checked, so no lone quadrature timer is left.
-            if (timerModeBox[timerNum].SelectedIndex != 8 && timerModeBox[counterpair].SelectedIndex == 8 && numTimerEnabled.Value - 1 > (counterpair - 1))
+            if (timerModeBox[timerNum].SelectedIndex != 8 && timerModeBox[partner].SelectedIndex == 8 && numTimerEnabled.Value - 1 > (partner - 1))
             {
-                timerModeBox[counterpair].SelectedIndex = 9;
-                checkTimerModeBox(0, counterpair);
+                timerModeBox[partner].SelectedIndex = 9;
+                checkTimerModeBox(0, partner);
             }
 
 
@@ -1068,7 +1063,7 @@ namespace MiraTix
                 // Option 0 means the user changed the mode, so a default value is loaded. Option
                 // 1, used by the constructor, keeps the caller's stored value.
                 if (option == 0)
-                    timerVal[timerNum].Value = (int)32768;
+                    timerVal[timerNum].Value = 32768;
             }
             else if (timerModeBox[timerNum].SelectedIndex == 6 || timerModeBox[timerNum].SelectedIndex == 7)
             {
@@ -1082,7 +1077,7 @@ namespace MiraTix
                     timerVal[timerNum].Maximum = 255;
 
                 if (option == 0)
-                    timerVal[timerNum].Value = (int)1;
+                    timerVal[timerNum].Value = 1;
             }
             else if (timerModeBox[timerNum].SelectedIndex == 8)
             {
@@ -1094,15 +1089,15 @@ namespace MiraTix
 
                 // An even timer set to quadrature needs its odd partner enabled too. Example:
                 // timer 2 set to quadrature with 2 timers on raises the count to 4.
-                if (counterpair > timerNum && counterpair > numTimerEnabled.Value - 1)
+                if (partner > timerNum && partner > numTimerEnabled.Value - 1)
                     numTimerEnabled.Value = timerNum + 2;
 
                 // Sets the partner to quadrature as well. The recursive call ends because the
                 // partner sees this timer already at index 8.
-                if (timerModeBox[counterpair].SelectedIndex != 8)
+                if (timerModeBox[partner].SelectedIndex != 8)
                 {
-                    timerModeBox[counterpair].SelectedIndex = 8;
-                    checkTimerModeBox(0, counterpair);
+                    timerModeBox[partner].SelectedIndex = 8;
+                    checkTimerModeBox(0, partner);
                 }
             }
             else

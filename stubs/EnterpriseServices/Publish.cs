@@ -1,6 +1,6 @@
-// Stand-in for System.EnterpriseServices.Internal.Publish and its _Publish interface, compiled into the exes
-// that use them. Mono's own Publish throws NotImplementedException from GacInstall and GacRemove, so this
-// replacement hands both on to Mono's gacutil and throws when gacutil fails.
+// Stand-in for System.EnterpriseServices.Internal.Publish, compiled into the exes that use it. Mono's own
+// Publish throws NotImplementedException from GacInstall and GacRemove, so this replacement hands both on
+// to Mono's gacutil and throws when gacutil fails.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -8,13 +8,7 @@ using System.Reflection;
 
 namespace System.EnterpriseServices.Internal
 {
-	public interface _Publish
-	{
-		void GacInstall(string AssemblyPath);
-		void GacRemove(string AssemblyPath);
-	}
-
-	public class Publish : _Publish
+	public class Publish
 	{
 		public void GacInstall(string AssemblyPath)
 		{
