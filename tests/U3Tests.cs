@@ -186,7 +186,7 @@ namespace MiraTix.Tests
 							ComboBox neg3 = C<ComboBox>(f, "negChnlBox03");
 							neg3.SelectedIndex = 4;
 							Assert.Equal("AIN2", neg3.Text);
-							Ui.Call(f, "negChnlBoxSelectedIndexChangedCommitted", neg3, EventArgs.Empty);
+							Ui.Call(f, "negChnlBoxSelectionChangeCommitted", neg3, EventArgs.Empty);
 							Assert.True(Ui.WaitFor(() => Near(C<Label>(f, "voltLabel03"), 0.3)), C<Label>(f, "voltLabel03").Text);
 
 							// EIO0 digital in reads its input level (high), then analog 2.8 V; FIO6
@@ -490,7 +490,7 @@ namespace MiraTix.Tests
 							Assert.True(Ui.WaitFor(() => neg1.Items.Count == 17));
 							neg1.SelectedIndex = 1;
 							Assert.Equal("AIN0", neg1.Text);
-							Ui.Call(f, "negChnlBoxSelectedIndexChangedCommitted", neg1, EventArgs.Empty);
+							Ui.Call(f, "negChnlBoxSelectionChangeCommitted", neg1, EventArgs.Empty);
 							// AIN1 0.7 V against AIN0 0.4 V
 							Label ain1 = C<Label>(f, "voltLabel01");
 							Assert.True(Ui.WaitFor(() => Near(ain1, 0.3)), "AIN1-AIN0 " + ain1.Text);

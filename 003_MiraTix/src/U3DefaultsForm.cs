@@ -571,7 +571,7 @@ namespace MiraTix
 					// maps to when read back.
 					timerCBBox.SelectedIndex = 2;
 					
-					for (int i = 0; i < 2; i++)
+					for (int i = 0; i < TIMERS; i++)
 					{
 						timerVal[i].Leave += new EventHandler(CommonEventHandlers.NumericUpDown_Leave);
 						timerVal[i].Enabled = false;
@@ -1145,7 +1145,7 @@ namespace MiraTix
 			this.enableWD.TabIndex = 79;
 			this.enableWD.Text = "Enable Watchdog";
 			this.enableWD.UseVisualStyleBackColor = false;
-			this.enableWD.CheckedChanged += new System.EventHandler(this.enableWD_CheckStateChanged);
+			this.enableWD.CheckedChanged += new System.EventHandler(this.enableWD_CheckedChanged);
 			// 
 			// secWDLabel
 			// 
@@ -1233,7 +1233,7 @@ namespace MiraTix
 			this.setDIOWD.Size = new System.Drawing.Size(112, 24);
 			this.setDIOWD.TabIndex = 8;
 			this.setDIOWD.Text = "Set DIO state";
-			this.setDIOWD.CheckedChanged += new System.EventHandler(this.setDIOWD_CheckStateChanged);
+			this.setDIOWD.CheckedChanged += new System.EventHandler(this.setDIOWD_CheckedChanged);
 			// 
 			// resetWD
 			// 
@@ -2909,7 +2909,7 @@ namespace MiraTix
 			pinOffset = resultiPO;
 			timerClockDivisor = resultiTCD;
 			timerClockBase = resultiTCB;
-			for(i = 0; i < 2; i++)
+			for(i = 0; i < TIMERS; i++)
 			{
 				timerModes[i] = resultstTModes[i];
 				timerValues[i] = resultstTValues[i];
@@ -2932,7 +2932,7 @@ namespace MiraTix
 			// stored bases to 2 before calling.
 			timerCBBox.SelectedIndex = timerClockBase;
 			timerCD.Value = timerClockDivisor;
-			for(int i = 0; i < 2; i++)
+			for(int i = 0; i < TIMERS; i++)
 			{
 				// This is a combo index, already shifted down by one for timer 0 when the mode is
 				// above TIMERSTOP.
@@ -3019,7 +3019,7 @@ namespace MiraTix
 			}
 			// A timeout below the control's minimum (for example 1 on hardware that requires 3) is
 			// raised rather than allowed to throw.
-			timeoutWD.Value = (decimal) Math.Max((int)timeoutWD.Minimum, timeout);
+			timeoutWD.Value = Math.Max((int)timeoutWD.Minimum, timeout);
 			dioChannelWD.SelectedIndex = dioChannel;
 			dioStateWD.Checked = dioState;
 		}
@@ -3150,7 +3150,7 @@ namespace MiraTix
 			analogBits = new bool[16];
 			dirsB = new bool[20];
 			stateB = new bool[20];
-			int numTModes = 0;
+			int numTimers = 0;
 			bool[] countersEn = new bool[2];
 			int tPinOffset = 0;
 			int tClockBase = 0;
@@ -3187,7 +3187,7 @@ namespace MiraTix
 				setAnDirStatesUI(analogBits, dirsB, stateB);
 
 				//Parse TJC bits
-				numTModes = fwBuffer[17];
+				numTimers = fwBuffer[17];
 				countersEn[0] = Convert.ToBoolean(fwBuffer[18]&1);
 				countersEn[1] = Convert.ToBoolean((fwBuffer[18]&2)/2);
 				tPinOffset = fwBuffer[19];
@@ -3216,7 +3216,7 @@ namespace MiraTix
 					// = 4660.
 					tValues[i2] = fwBuffer[(i1 + 1)] + fwBuffer[(i1 + 2)]*256;
 				}
-				setTimerCountersUI(numTModes, countersEn, tPinOffset, tClockBase, tClockDiv, tModes, tValues);
+				setTimerCountersUI(numTimers, countersEn, tPinOffset, tClockBase, tClockDiv, tModes, tValues);
 
 				//Update DAC registers
 				if ((error = Defaults.getBlock(ljhandle, 2, fwBuffer)) != "")
@@ -3254,9 +3254,9 @@ namespace MiraTix
 				byte[] writeBuffer = new byte[26];
 				byte[] readBuffer = new byte[38];
 				double numBytes = 0;
-				writeBuffer[1] = Convert.ToByte(248);
-				writeBuffer[2] = Convert.ToByte(10);
-				writeBuffer[3] = Convert.ToByte(8);
+				writeBuffer[1] = 248;
+				writeBuffer[2] = 10;
+				writeBuffer[3] = 8;
 				for(int i = 6; i < 26; i++)
 				{
 					writeBuffer[i] = 0;
@@ -3279,9 +3279,9 @@ namespace MiraTix
 				ushort rExtCheck = Checksum.extendedChecksum16(readBuffer, 38);
 				if( (((byte)((rExtCheck/256)&0xff)) != readBuffer[5]) || (((byte)(rExtCheck&0xff)) != readBuffer[4]) || (Checksum.extendedChecksum8(readBuffer) != readBuffer[0]) )
 				{
-					char[] error1 = new char[255];
-					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, error1);
-					error = new string(error1);
+					char[] errBuffer = new char[255];
+					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, errBuffer);
+					error = new string(errBuffer);
 					return false;
 				}
 				if( (readBuffer[1] != 248) || (readBuffer[2] != 16) || (readBuffer[3] != 8) )
@@ -3292,7 +3292,7 @@ namespace MiraTix
 				// A nonzero byte 6 is the device's error code for the command.
 				if(readBuffer[6] != 0)
 				{
-					error = "ConfigU3 error #" + (int)readBuffer[6];
+					error = "ConfigU3 error #" + readBuffer[6];
 					return false;
 				}
 				// Bit 0 is "disable timer/counter offset errors" and bit 1 is "force 8-bit DAC".
@@ -3304,12 +3304,12 @@ namespace MiraTix
 				byte[] readBuffer = new byte[38];
 				double numBytes = 0;
 				double voltDbl = 0;
-				char[] error1 = new char[255];
+				char[] errBuffer = new char[255];
 				
 				//Read From Chip for the TJC and IO
-				writeBuffer[1] = Convert.ToByte(248);
-				writeBuffer[2] = Convert.ToByte(10);
-				writeBuffer[3] = Convert.ToByte(8);
+				writeBuffer[1] = 248;
+				writeBuffer[2] = 10;
+				writeBuffer[3] = 8;
 				for(int i = 6; i < 26; i++)
 				{
 					writeBuffer[i] = 0;
@@ -3330,8 +3330,8 @@ namespace MiraTix
 				ushort rExtCheck = Checksum.extendedChecksum16(readBuffer, 38);
 				if( (((byte)((rExtCheck/256)&0xff)) != readBuffer[5]) || (((byte)(rExtCheck&0xff)) != readBuffer[4]) || (Checksum.extendedChecksum8(readBuffer) != readBuffer[0]) )
 				{
-					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, error1);
-					error = new string(error1);
+					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, errBuffer);
+					error = new string(errBuffer);
 					return false;
 				}
 				if( (readBuffer[1] != 248) || (readBuffer[2] != 16) || (readBuffer[3] != 8) )
@@ -3341,7 +3341,7 @@ namespace MiraTix
 				}
 				if(readBuffer[6] != 0)
 				{
-					error = "ConfigU3 error #" + (int)readBuffer[6];
+					error = "ConfigU3 error #" + readBuffer[6];
 					return false;
 				}
 				for(int i = 0; i < 8; i++)
@@ -3460,7 +3460,7 @@ namespace MiraTix
 					checkAllTimersUI();
 					getTimerCountersUI(ref numTimers, ref countersEn, ref tPinOffset, ref tClockBase, ref tClockDiv, ref tModes, ref tValues);
 					
-					TimerCounter TC = new TimerCounter(ljhandle, 3);
+					TimerCounter TC = new TimerCounter(ljhandle, (int)LJUD.DEVICE.U3);
 					TC.setConfig(numTimers, countersEn, tPinOffset, tClockBase, tClockDiv, tModes, tValues);
 				}
 				catch(LabJackUDException ex)
@@ -3482,19 +3482,19 @@ namespace MiraTix
 				byte[] writeBuffer = new byte[26];
 				byte[] readBuffer = new byte[38];
 				double numBytes = 0;
-				char[] error1 = new char[255];
+				char[] errBuffer = new char[255];
 				
 				//Write Through for the Backward compat
-				writeBuffer[1] = Convert.ToByte(248);
-				writeBuffer[2] = Convert.ToByte(10);
-				writeBuffer[3] = Convert.ToByte(8);
+				writeBuffer[1] = 248;
+				writeBuffer[2] = 10;
+				writeBuffer[3] = 8;
 				for(int i = 6; i < 26; i++)
 				{
 					writeBuffer[i] = 0;
 				}
 				// Only the backward-compatibility write flag is set here. The line and DAC
 				// settings were already saved through saveDefaultConfig.
-				writeBuffer[6] = Convert.ToByte(32);
+				writeBuffer[6] = 32;
 				getBackCompUI(ref disTCOErrors, ref force8Bit);
 				// Packs the two flags as bit 0 and bit 1. Both checked gives 3.
 				writeBuffer[23] = Convert.ToByte(Convert.ToByte(disTCOErrors) + Convert.ToByte(force8Bit)*2);
@@ -3514,8 +3514,8 @@ namespace MiraTix
 				ushort rExtCheck = Checksum.extendedChecksum16(readBuffer, 38);
 				if( (((byte)((rExtCheck/256)&0xff)) != readBuffer[5]) || (((byte)(rExtCheck&0xff)) != readBuffer[4]) || (Checksum.extendedChecksum8(readBuffer) != readBuffer[0]) )
 				{
-					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, error1);
-					error = new string(error1);
+					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, errBuffer);
+					error = new string(errBuffer);
 					return false;
 				}
 				if( (readBuffer[1] != 248) || (readBuffer[2] != 16) || (readBuffer[3] != 8) )
@@ -3525,7 +3525,7 @@ namespace MiraTix
 				}
 				if(readBuffer[6] != 0)
 				{
-					error = "ConfigU3 error #" + (int)readBuffer[6];
+					error = "ConfigU3 error #" + readBuffer[6];
 					return false;
 				}
 				return true;
@@ -3536,17 +3536,17 @@ namespace MiraTix
 				byte[] readBuffer = new byte[38];
 				double numBytes = 0;
 				double voltDbl = 0;
-				char[] error1 = new char[255];
+				char[] errBuffer = new char[255];
 				
 				//Write Through for the TJC
-				writeBuffer[1] = Convert.ToByte(248);
-				writeBuffer[2] = Convert.ToByte(10);
-				writeBuffer[3] = Convert.ToByte(8);
+				writeBuffer[1] = 248;
+				writeBuffer[2] = 10;
+				writeBuffer[3] = 8;
 				for(int i = 6; i < 26; i++)
 				{
 					writeBuffer[i] = 0;
 				}
-				writeBuffer[6] = Convert.ToByte(6);		//WriteMask = 6
+				writeBuffer[6] = 6;		//WriteMask = 6
 				getAnDirStatesUI(ref analogBits, ref dirsB, ref stateB);
 				for(int i = 0; i < 8; i++)
 				{
@@ -3613,8 +3613,8 @@ namespace MiraTix
 				ushort rExtCheck = Checksum.extendedChecksum16(readBuffer, 38);
 				if( (((byte)((rExtCheck/256)&0xff)) != readBuffer[5]) || (((byte)(rExtCheck&0xff)) != readBuffer[4]) || (Checksum.extendedChecksum8(readBuffer) != readBuffer[0]) )
 				{
-					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, error1);
-					error = new string(error1);
+					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, errBuffer);
+					error = new string(errBuffer);
 					return false;
 				}
 				if( (readBuffer[1] != 248) || (readBuffer[2] != 16) || (readBuffer[3] != 8) )
@@ -3624,7 +3624,7 @@ namespace MiraTix
 				}
 				if(readBuffer[6] != 0)
 				{
-					error = "ConfigU3 error #" + (int)readBuffer[6];
+					error = "ConfigU3 error #" + readBuffer[6];
 					return false;
 				}
 				return true;
@@ -3682,17 +3682,17 @@ namespace MiraTix
 			byte[] readBuffer = new byte[38];
 			int i;
 			double numBytes = 0;
-			char[] error1 = new char[255];
+			char[] errBuffer = new char[255];
 			
 				//Write Through for the Factory Defaults
-				writeBuffer[1] = Convert.ToByte(248);
-				writeBuffer[2] = Convert.ToByte(10);
-				writeBuffer[3] = Convert.ToByte(8);
+				writeBuffer[1] = 248;
+				writeBuffer[2] = 10;
+				writeBuffer[3] = 8;
 				for(i = 6; i < 26; i++)
 				{
 					writeBuffer[i] = 0;
 				}
-				writeBuffer[6] = Convert.ToByte(6);	//WriteMask = 6
+				writeBuffer[6] = 6;	//WriteMask = 6
 				// As with the normal write, the backward-compatibility bits are reset only on
 				// hardware 1.3 to 1.37.
 				if( (hwVersion >= 1.3) && (hwVersion <= 1.37) )
@@ -3715,13 +3715,13 @@ namespace MiraTix
 				ushort rExtCheck = Checksum.extendedChecksum16(readBuffer, 38);
 				if( (((byte)((rExtCheck/256)&0xff)) != readBuffer[5]) || (((byte)(rExtCheck&0xff)) != readBuffer[4]) || (Checksum.extendedChecksum8(readBuffer) != readBuffer[0]) )
 				{
-					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, error1);
-					error = new string(error1);
+					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, errBuffer);
+					error = new string(errBuffer);
 					return false;
 				}
 				if(readBuffer[6] != 0)
 				{
-					error = "ConfigU3 error #" + (int)readBuffer[6];
+					error = "ConfigU3 error #" + readBuffer[6];
 					return false;
 				}
 				return true;
@@ -3736,15 +3736,15 @@ namespace MiraTix
 				byte[] writeBuffer = new byte[16];
 				byte[] readBuffer = new byte[16];
 				double numBytes = 0;
-				char[] error1 = new char[255];
+				char[] errBuffer = new char[255];
 			
 				bool reset = false, setDIO = false, dioState = false;
 				int timeout = 0;
 				int dioChannel = 0;
 				 
-				writeBuffer[1] = Convert.ToByte(248);
-				writeBuffer[2] = Convert.ToByte(5);
-				writeBuffer[3] = Convert.ToByte(9);
+				writeBuffer[1] = 248;
+				writeBuffer[2] = 5;
+				writeBuffer[3] = 9;
 				// Read only, or factory reset on newer devices: all option bytes are zero, so
 				// nothing is written. Those devices have already reset the watchdog through
 				// saveDefaultConfig.
@@ -3759,12 +3759,12 @@ namespace MiraTix
 				{
 					// Factory reset on older devices: the write flag is set, there are no reset or
 					// DIO actions, and the timeout low byte is 100.
-					writeBuffer[6] = Convert.ToByte(1);
+					writeBuffer[6] = 1;
 					for(int i = 7; i < 16; i++)
 					{
 						writeBuffer[i] = 0;
 					}
-					writeBuffer[8] = Convert.ToByte(100);
+					writeBuffer[8] = 100;
 				}
 				else 
 				{
@@ -3799,8 +3799,8 @@ namespace MiraTix
 				ushort rExtCheck = Checksum.extendedChecksum16(readBuffer, 16);
 				if( (((byte)((rExtCheck/256)&0xff)) != readBuffer[5]) || (((byte)(rExtCheck&0xff)) != readBuffer[4]) || (Checksum.extendedChecksum8(readBuffer) != readBuffer[0]) )
 				{
-					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, error1);
-					error = new string(error1);
+					LJUD.ErrorToString(LJUD.LJUDERROR.CHECKSUM_ERROR, errBuffer);
+					error = new string(errBuffer);
 					return false;
 				}
 				if( (readBuffer[1] != 248) || (readBuffer[2] != 5) || (readBuffer[3] != 9) )
@@ -3810,13 +3810,13 @@ namespace MiraTix
 				}
 				if(readBuffer[6] != 0)
 				{
-					error = "Watchdog error #" + (int)readBuffer[6];
+					error = "Watchdog error #" + readBuffer[6];
 					return false;
 				}
 				// An options byte of 255 is treated as no options set.
-				if(readBuffer[7] == Convert.ToByte(255))
+				if(readBuffer[7] == 255)
 				{
-					readBuffer[7] = Convert.ToByte(0);
+					readBuffer[7] = 0;
 				}
 				if(Convert.ToBoolean(readBuffer[7] & (1*(int)Math.Pow(2.0,5))))
 				{
@@ -3842,7 +3842,7 @@ namespace MiraTix
 				// is clamped to 0.
 				dioChannel = ((readBuffer[10] & 31) < 20 ? (readBuffer[10] & 31) - wdDioOffset : 0);
 				dioChannel = (dioChannel < 0 ? 0 : dioChannel);
-				dioState = ( (readBuffer[10] & 128) == 0 ? Convert.ToBoolean(0) : Convert.ToBoolean(1 ));
+				dioState = ( (readBuffer[10] & 128) == 0 ? false : true);
 				setWatchdogUI(reset, setDIO, timeout, dioChannel, dioState);
 			} //End of !hwVersion < 1.21
 			return true;
@@ -3878,16 +3878,16 @@ namespace MiraTix
 				}
 				// Re-applies the Set DIO rule so the channel and state controls follow that
 				// checkbox after enabling.
-				setDIOWD_CheckStateChanged(null, null);
+				setDIOWD_CheckedChanged(null, null);
 			}
 		}
 
-		private void enableWD_CheckStateChanged(object sender, System.EventArgs e)
+		private void enableWD_CheckedChanged(object sender, System.EventArgs e)
 		{
 			enableWatchdog(enableWD.Checked);
 		}
 
-		private void setDIOWD_CheckStateChanged(object sender, System.EventArgs e)
+		private void setDIOWD_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// The channel and state controls follow "Set DIO state" only while the watchdog is
 			// enabled. enableWatchdog handles the disabled case.
@@ -3903,7 +3903,7 @@ namespace MiraTix
 		private int getTimerClockBase()
 		{
 			// Maps the combo index to the LJUD clock value. Indices outside 0 to 6 throw.
-			switch(Convert.ToInt32(timerCBBox.SelectedIndex))
+			switch(timerCBBox.SelectedIndex)
 			{
 				case 0:
 					return Convert.ToInt32(LJUD.TIMERCLOCKS.MHZ4);
@@ -3935,7 +3935,7 @@ namespace MiraTix
 			// caller's array held.
 			for(i = 0; i < numTimerEnabled.Value; i++)
 			{
-				tModeBoxIndex = Convert.ToInt32(timerModeBox[i].SelectedIndex);
+				tModeBoxIndex = timerModeBox[i].SelectedIndex;
 				// Timer 0's list lacks TIMERSTOP, so indices above QUAD move up by one to reach
 				// the shared mode table.
 				if(i%2 == 0 && timerModeBox[i].SelectedIndex > 8)
@@ -3996,7 +3996,7 @@ namespace MiraTix
 				}
 				else
 				{
-					timerValues[i] = Convert.ToInt32(-1);	//Means pass nothing into TimerConfig command
+					timerValues[i] = -1;	//Means pass nothing into TimerConfig command
 				}
 			}
 		}
@@ -4023,7 +4023,7 @@ namespace MiraTix
 		//Enable/Disables timers and calls checkTimerVal
 		private void enableTimer(int timer, bool enable)
 		{
-			if( (timer >= 0) && (timer < 2) ) //Make sure timer is a valid timerNumber
+			if( (timer >= 0) && (timer < TIMERS) ) //Make sure timer is a valid timerNumber
 			{
 				// Changes happen only when the enabled state actually changes, so repeated calls
 				// do not reset values.
@@ -4114,13 +4114,13 @@ namespace MiraTix
 					timerVal[timerNum].Maximum = 65535;
 					if(option == 0)
 					{
-						timerVal[timerNum].Value = (decimal)(32768);
+						timerVal[timerNum].Value = 32768;
 					}
 					else
 					{
 						if( (timerVal[timerNum].Value > timerVal[timerNum].Maximum) || (timerVal[timerNum].Value < timerVal[timerNum].Minimum) )
 						{
-							timerVal[timerNum].Value	= (decimal)(32768);
+							timerVal[timerNum].Value	= 32768;
 						}
 					}
 					break;
@@ -4137,11 +4137,11 @@ namespace MiraTix
 					else
 						timerVal[timerNum].Maximum = 255;
 					if(option == 0)
-						timerVal[timerNum].Value = (decimal)(1);
+						timerVal[timerNum].Value = 1;
 					else
 					{
 						if( (timerVal[timerNum].Value > timerVal[timerNum].Maximum) || (timerVal[timerNum].Value < timerVal[timerNum].Minimum) )
-							timerVal[timerNum].Value	= (decimal)(1);
+							timerVal[timerNum].Value	= 1;
 					}
 					break;		
 				case 8:		//QUAD
@@ -4152,13 +4152,13 @@ namespace MiraTix
 					timerVal[timerNum].Maximum = 65535;
 					if(option == 0)
 					{
-						timerVal[timerNum].Value = (decimal)(0);
+						timerVal[timerNum].Value = 0;
 					}
 					else
 					{
 						if( (timerVal[timerNum].Value > timerVal[timerNum].Maximum) || (timerVal[timerNum].Value < timerVal[timerNum].Minimum) )
 						{
-							timerVal[timerNum].Value	= (decimal)(0);
+							timerVal[timerNum].Value	= 0;
 						}
 					}
 					break;
@@ -4175,13 +4175,13 @@ namespace MiraTix
 						timerVal[timerNum].Maximum = 65535;
 						if(option == 0)
 						{
-							timerVal[timerNum].Value = (decimal)(32786);
+							timerVal[timerNum].Value = 32786;
 						}
 						else
 						{
 							if( (timerVal[timerNum].Value > timerVal[timerNum].Maximum) || (timerVal[timerNum].Value < timerVal[timerNum].Minimum) )
 							{
-								timerVal[timerNum].Value	= (decimal)(32768);
+								timerVal[timerNum].Value	= 32768;
 							}
 						}
 					}

@@ -9,9 +9,9 @@ namespace MiraTix
 	{
 		private delegate void setVoltageDelegate(int index, double vol);
 		private delegate void setStateDelegate(int index, bool state);
-		private delegate void checkDAC1Delagate();
+		private delegate void checkDAC1Delegate();
 		private delegate void setErrorDelegate(string error);
-		private delegate void setTimerCounterValuesDelegate(int option, double val);
+		private delegate void setTimerCounterValuesDelegate(int index, double val);
 
 		private System.Windows.Forms.ComboBox[] negChnlBox;
 		private System.Windows.Forms.RadioButton[] ainRB;
@@ -1496,7 +1496,7 @@ namespace MiraTix
 			this.negChnlBox15.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox15.TabIndex = 89;
 			this.negChnlBox15.Visible = false;
-			this.negChnlBox15.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox15.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// fioStateCB07
 			// 
@@ -1586,7 +1586,7 @@ namespace MiraTix
 			this.negChnlBox07.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox07.TabIndex = 84;
 			this.negChnlBox07.Visible = false;
-			this.negChnlBox07.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox07.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// eioStateCB06
 			// 
@@ -2158,7 +2158,7 @@ namespace MiraTix
 			this.negChnlBox14.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox14.TabIndex = 49;
 			this.negChnlBox14.Visible = false;
-			this.negChnlBox14.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox14.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox13
 			// 
@@ -2169,7 +2169,7 @@ namespace MiraTix
 			this.negChnlBox13.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox13.TabIndex = 48;
 			this.negChnlBox13.Visible = false;
-			this.negChnlBox13.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox13.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox12
 			// 
@@ -2180,7 +2180,7 @@ namespace MiraTix
 			this.negChnlBox12.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox12.TabIndex = 47;
 			this.negChnlBox12.Visible = false;
-			this.negChnlBox12.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox12.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox11
 			// 
@@ -2191,7 +2191,7 @@ namespace MiraTix
 			this.negChnlBox11.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox11.TabIndex = 46;
 			this.negChnlBox11.Visible = false;
-			this.negChnlBox11.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox11.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox10
 			// 
@@ -2202,7 +2202,7 @@ namespace MiraTix
 			this.negChnlBox10.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox10.TabIndex = 45;
 			this.negChnlBox10.Visible = false;
-			this.negChnlBox10.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox10.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox09
 			// 
@@ -2213,7 +2213,7 @@ namespace MiraTix
 			this.negChnlBox09.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox09.TabIndex = 44;
 			this.negChnlBox09.Visible = false;
-			this.negChnlBox09.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox09.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox08
 			// 
@@ -2224,7 +2224,7 @@ namespace MiraTix
 			this.negChnlBox08.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox08.TabIndex = 43;
 			this.negChnlBox08.Visible = false;
-			this.negChnlBox08.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox08.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// panel14
 			// 
@@ -2838,7 +2838,7 @@ namespace MiraTix
 			this.negChnlBox06.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox06.TabIndex = 6;
 			this.negChnlBox06.Visible = false;
-			this.negChnlBox06.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox06.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox05
 			// 
@@ -2849,7 +2849,7 @@ namespace MiraTix
 			this.negChnlBox05.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox05.TabIndex = 5;
 			this.negChnlBox05.Visible = false;
-			this.negChnlBox05.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox05.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox04
 			// 
@@ -2860,7 +2860,7 @@ namespace MiraTix
 			this.negChnlBox04.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox04.TabIndex = 4;
 			this.negChnlBox04.Visible = false;
-			this.negChnlBox04.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox04.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox03
 			// 
@@ -2870,7 +2870,7 @@ namespace MiraTix
 			this.negChnlBox03.Name = "negChnlBox03";
 			this.negChnlBox03.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox03.TabIndex = 3;
-			this.negChnlBox03.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox03.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox02
 			// 
@@ -2880,7 +2880,7 @@ namespace MiraTix
 			this.negChnlBox02.Name = "negChnlBox02";
 			this.negChnlBox02.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox02.TabIndex = 2;
-			this.negChnlBox02.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox02.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox01
 			// 
@@ -2890,7 +2890,7 @@ namespace MiraTix
 			this.negChnlBox01.Name = "negChnlBox01";
 			this.negChnlBox01.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox01.TabIndex = 1;
-			this.negChnlBox01.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox01.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// negChnlBox00
 			// 
@@ -2900,7 +2900,7 @@ namespace MiraTix
 			this.negChnlBox00.Name = "negChnlBox00";
 			this.negChnlBox00.Size = new System.Drawing.Size(80, 21);
 			this.negChnlBox00.TabIndex = 0;
-			this.negChnlBox00.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectedIndexChangedCommitted);
+			this.negChnlBox00.SelectionChangeCommitted += new System.EventHandler(this.negChnlBoxSelectionChangeCommitted);
 			// 
 			// panel2
 			// 
@@ -3117,7 +3117,7 @@ namespace MiraTix
 		}
 		#endregion
 
-		private void negChnlBoxSelectedIndexChangedCommitted(object sender, EventArgs e)
+		private void negChnlBoxSelectionChangeCommitted(object sender, EventArgs e)
 		{
 			int hold = 0;
 			int offset = 3;
@@ -3326,7 +3326,7 @@ namespace MiraTix
 					// This runs on every pass until setFlexibleIO first succeeds and initSuccess is
 					// set. Timers and counters start disabled, and the timer clock is set by hardware
 					// version. A failure is only logged; the next pass tries again.
-					TimerCounter tc = new TimerCounter(ourU3.ljhandle, 3);
+					TimerCounter tc = new TimerCounter(ourU3.ljhandle, (int)LabJack.LabJackUD.LJUD.DEVICE.U3);
 					tc.timerCounterConfig(0, new bool[] { false, false }, 4);
 					tc.timerClock((int)((ourU3.hardwareversion > 1.2) ? LabJack.LabJackUD.LJUD.TIMERCLOCKS.MHZ48 : LabJack.LabJackUD.LJUD.TIMERCLOCKS.MHZ24), 1);
 				}
@@ -3442,8 +3442,8 @@ namespace MiraTix
 		private int addGetFlexibleIO()
 		{
 			double hold = 0;
-			int channumber = 0;
-			double direction = 0;
+			int negChannel = 0;
+			double state = 0;
 			int chan = 0;
 			int tempError = 0;
 			double[] calData = new double[12];
@@ -3462,38 +3462,38 @@ namespace MiraTix
 							// number by subtracting the same offset the combo handler uses.
 							// Example, below 1.30 with DAC1 off: index 5 ("AIN2") gives 5 - 3 = 2.
 							if (this.negChnlIndex[chan] == 0)
-								channumber = 31;
+								negChannel = 31;
 							if (this.negChnlIndex[chan] == 1)
 							{
 								// Below 1.30 with DAC1 enabled, index 1 is already an AIN entry
 								// ("AIN0"). It is handled by the "> 0" branch underneath, not here.
 								if (hwVersion < 1.30 && !dac01CB.Checked)
-									channumber = 30;
+									negChannel = 30;
 								else if (hwVersion >= 1.30)
-									channumber = 32;
+									negChannel = 32;
 							}
 							if (hwVersion < 1.30)
 							{
 								if (dac01CB.Checked)
 								{
 									if (this.negChnlIndex[chan] > 0)
-										channumber = this.negChnlIndex[chan] - 1;
+										negChannel = this.negChnlIndex[chan] - 1;
 								}
 								else
 								{
 									if (this.negChnlIndex[chan] == 2)
-										channumber = 32;
+										negChannel = 32;
 									if (this.negChnlIndex[chan] > 2)
-										channumber = this.negChnlIndex[chan] - 3;
+										negChannel = this.negChnlIndex[chan] - 3;
 								}
 							}
 							else
 							{
 								if (this.negChnlIndex[chan] > 1)
-									channumber = this.negChnlIndex[chan] - 2;
+									negChannel = this.negChnlIndex[chan] - 2;
 							}
 
-							LabJack.LabJackUD.LJUD.AddRequest(this.handle, LabJack.LabJackUD.LJUD.IO.GET_AIN_DIFF, chan, 0, channumber, 0);
+							LabJack.LabJackUD.LJUD.AddRequest(this.handle, LabJack.LabJackUD.LJUD.IO.GET_AIN_DIFF, chan, 0, negChannel, 0);
 						}
 						else if (this.diRB[chan].Checked)
 						{
@@ -3504,11 +3504,11 @@ namespace MiraTix
 							// Output lines write the state box's value each pass. The value read
 							// back is what setState shows.
 							if (chan <= 7 && this.fioStateCB[chan].Checked)
-								direction = 1;
+								state = 1;
 							else if (chan > 7 && this.eioStateCB[chan-8].Checked)
-								direction = 1;
-							else direction = 0;
-							LabJack.LabJackUD.LJUD.AddRequest(handle, LabJack.LabJackUD.LJUD.IO.PUT_DIGITAL_BIT, chan, direction, 0, 0);
+								state = 1;
+							else state = 0;
+							LabJack.LabJackUD.LJUD.AddRequest(handle, LabJack.LabJackUD.LJUD.IO.PUT_DIGITAL_BIT, chan, state, 0, 0);
 						}
 					}
 				}
@@ -3608,7 +3608,7 @@ namespace MiraTix
 		private int addGetCIOStates()
 		{
 			double hold = 0;
-			double direction = 0;
+			double state = 0;
 			int chan = 0;
 			int tempError = 0;
 
@@ -3619,12 +3619,12 @@ namespace MiraTix
 					if (this.cioDirCB[chan].Checked)
 					{
 						if (this.cioStateCB[chan].Checked)
-							direction = 1;
+							state = 1;
 						else
-							direction = 0;
+							state = 0;
 						// CIO lines are device channels 16-19. Checked direction writes the state,
 						// and unchecked reads it.
-						LabJack.LabJackUD.LJUD.AddRequest(handle, LabJack.LabJackUD.LJUD.IO.PUT_DIGITAL_BIT, chan+16, direction, 0, 0);
+						LabJack.LabJackUD.LJUD.AddRequest(handle, LabJack.LabJackUD.LJUD.IO.PUT_DIGITAL_BIT, chan+16, state, 0, 0);
 					}
 					else
 					{
@@ -3683,7 +3683,7 @@ namespace MiraTix
 			}
 			if (index == 19)
 			{
-				double hold = Convert.ToDouble(vol);
+				double hold = vol;
 				// The value is clamped to 0..5 because dac01 has a maximum of 5 and a minimum of
 				// 0. An out-of-range decimal assignment would throw.
 				if (hold < 0) hold = 0;
@@ -3721,7 +3721,7 @@ namespace MiraTix
 		{
 			if (this.InvokeRequired)
 			{
-				this.BeginInvoke(new checkDAC1Delagate(this.checkDAC1));
+				this.BeginInvoke(new checkDAC1Delegate(this.checkDAC1));
 				return;
 			}
 			int hold = 0;
@@ -4304,34 +4304,34 @@ namespace MiraTix
 			this.errorTime = 0;
 		}
 
-		private void setTimerCounterValues(int option, double val)
+		private void setTimerCounterValues(int index, double val)
 		{
 			if (this.InvokeRequired)
 			{
-				object[] args = new object[] { option, val };
+				object[] args = new object[] { index, val };
 				this.BeginInvoke(new setTimerCounterValuesDelegate(this.setTimerCounterValues), args);
 				return;
 			}
 
 			try
 			{
-				if (option == 0)
+				if (index == 0)
 				{
 					this.timerVal00.Value = Convert.ToDecimal(val);
-					setScaled(option, val);
+					setScaled(index, val);
 				}
-				if (option == 1)
+				if (index == 1)
 				{
 					this.timerVal01.Value = Convert.ToDecimal(val);
-					setScaled(option, val);
+					setScaled(index, val);
 				}
-				if (option == 2)
+				if (index == 2)
 				{
 					// Counter readings are shown as unsigned 32-bit integers. A value that does
 					// not fit throws, and the error is shown in the status box.
 					this.counterVal00.Text = Convert.ToUInt32(val).ToString();
 				}
-				if (option == 3)
+				if (index == 3)
 				{
 					this.counterVal01.Text = Convert.ToUInt32(val).ToString();
 				}
@@ -4345,8 +4345,8 @@ namespace MiraTix
 		private void setScaled(int channel, double val)
 		{
 			double clock = 0;
-			double avg = 0;
-			double maxRollover = 1;
+			double period = 0;
+			double divisor = 1;
 			double low, high;
 			uint temp;
 
@@ -4375,9 +4375,9 @@ namespace MiraTix
 				{
 					// A divisor of 0 stands for 256. Cases 3-6 divide the base clock by it.
 					// Hardware at 1.2 or below halves every clock.
-					if (timerCD == 0) maxRollover = 256;
-					else maxRollover = timerCD;
-					switch (Convert.ToInt32(timerCB))
+					if (timerCD == 0) divisor = 256;
+					else divisor = timerCD;
+					switch (timerCB)
 					{
 						case 0:
 							if (ourU3.hardwareversion <= 1.2) clock = 4e6 / 2;
@@ -4392,20 +4392,20 @@ namespace MiraTix
 							else clock = 48e6;
 							break;
 						case 3:
-							if (ourU3.hardwareversion <= 1.2) clock = 1e6 / 2 / maxRollover;
-							else clock = 1e6 / maxRollover;
+							if (ourU3.hardwareversion <= 1.2) clock = 1e6 / 2 / divisor;
+							else clock = 1e6 / divisor;
 							break;
 						case 4:
-							if (ourU3.hardwareversion <= 1.2) clock = 4e6 / 2 / maxRollover;
-							else clock = 4e6 / maxRollover;
+							if (ourU3.hardwareversion <= 1.2) clock = 4e6 / 2 / divisor;
+							else clock = 4e6 / divisor;
 							break;
 						case 5:
-							if (ourU3.hardwareversion <= 1.2) clock = 12e6 / 2 / maxRollover;
-							else clock = 12e6 / maxRollover;
+							if (ourU3.hardwareversion <= 1.2) clock = 12e6 / 2 / divisor;
+							else clock = 12e6 / divisor;
 							break;
 						case 6:
-							if (ourU3.hardwareversion <= 1.2) clock = 48e6 / 2 / maxRollover;
-							else clock = 48e6 / maxRollover;
+							if (ourU3.hardwareversion <= 1.2) clock = 48e6 / 2 / divisor;
+							else clock = 48e6 / divisor;
 							break;
 						// An unknown clock base leaves the scaled text unchanged.
 						default:
@@ -4414,11 +4414,11 @@ namespace MiraTix
 					// The reading is in clock ticks, so dividing by the clock frequency gives
 					// seconds. Example: case 2 on newer hardware gives 48000 / 48e6 = 0.001000
 					// sec.
-					avg = val / clock;
+					period = val / clock;
 					if (channel == 0)
-						this.timerScaled00.Text = string.Format("{0:F6}", avg) + " sec.";
+						this.timerScaled00.Text = string.Format("{0:F6}", period) + " sec.";
 					if (channel == 1)
-						this.timerScaled01.Text = string.Format("{0:F6}", avg) + " sec.";
+						this.timerScaled01.Text = string.Format("{0:F6}", period) + " sec.";
 				}
 			}
 			catch{}
@@ -4493,8 +4493,8 @@ namespace MiraTix
 			this.enableTimer(1, timerCounters[1]);
 			// The stored values are written after enableTimer has set the new Minimum and Maximum
 			// for the mode.
-			this.timerVal00.Value = (decimal)timerValueSet[0];
-			this.timerVal01.Value = (decimal)timerValueSet[1];
+			this.timerVal00.Value = timerValueSet[0];
+			this.timerVal01.Value = timerValueSet[1];
 
 			this.enableCounter(0, timerCounters[2]);
 			this.enableCounter(1, timerCounters[3]);

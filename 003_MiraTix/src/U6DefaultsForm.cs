@@ -916,7 +916,7 @@ namespace MiraTix
                 getTimerCountersUI(ref numTimers, ref countersEn, ref pinOffsetValue, ref timerClockBase,
                     ref timerClockDivisor, ref timerModes, ref timerValues);
 
-                TimerCounter tc = new TimerCounter(ourU6.ljhandle, 6);
+                TimerCounter tc = new TimerCounter(ourU6.ljhandle, (int)LJUD.DEVICE.U6);
                 tc.setConfig(numTimers, countersEn, pinOffsetValue, timerClockBase, timerClockDivisor, timerModes, timerValues);
             }
             catch (Exception e)

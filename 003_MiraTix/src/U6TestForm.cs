@@ -21,7 +21,7 @@ namespace MiraTix
 		private delegate void setVoltageDelegate(int index, double vol);
 		private delegate void setStateDelegate(int index, bool state);
 		private delegate void setErrorDelegate(string error);
-		private delegate void setTimerCounterValuesDelegate(int option, double val);
+		private delegate void setTimerCounterValuesDelegate(int index, double val);
 
 		private System.Windows.Forms.Label[] voltLabel;
 		private System.Windows.Forms.Label[] ioLabel;
@@ -597,7 +597,7 @@ namespace MiraTix
 						// This runs on the first pass: timers and counters start disabled on the
 						// 48 MHz clock, matching the dialog's starting settings. A failure is only
 						// logged and is not retried.
-						TimerCounter tc = new TimerCounter(ourU6.ljhandle, 6);
+						TimerCounter tc = new TimerCounter(ourU6.ljhandle, (int)LabJack.LabJackUD.LJUD.DEVICE.U6);
 						tc.timerCounterConfig(0, new bool[] { false, false }, this.pinOffset);
 						tc.timerClock((int)LabJack.LabJackUD.LJUD.TIMERCLOCKS.MHZ48, 1);
 					}
@@ -1069,11 +1069,11 @@ namespace MiraTix
 			this.errorTime = 0;
 		}
 
-		private void setTimerCounterValues(int option, double val)
+		private void setTimerCounterValues(int index, double val)
 		{
 			if (this.InvokeRequired)
 			{
-				object[] args = new object[] { option, val };
+				object[] args = new object[] { index, val };
 				this.BeginInvoke(new setTimerCounterValuesDelegate(this.setTimerCounterValues), args);
 				return;
 			}
@@ -1081,15 +1081,15 @@ namespace MiraTix
 			try
 			{
 				// Options 0-3 are timers, 4-5 counters.
-				if (option >= 0 && option < TIMERS)
+				if (index >= 0 && index < TIMERS)
 				{
-					this.timerVal[option].Value = Convert.ToDecimal(val);
-					setScaled(option, val);
+					this.timerVal[index].Value = Convert.ToDecimal(val);
+					setScaled(index, val);
 				}
-				if (option >= TIMERS && option < TIMERS + COUNTERS)
+				if (index >= TIMERS && index < TIMERS + COUNTERS)
 				{
 					// Counter readings are shown as unsigned 32-bit integers.
-					this.counterVal[option - TIMERS].Text = Convert.ToUInt32(val).ToString();
+					this.counterVal[index - TIMERS].Text = Convert.ToUInt32(val).ToString();
 				}
 			}
 			catch (System.Exception e)
@@ -1101,8 +1101,8 @@ namespace MiraTix
 		private void setScaled(int channel, double val)
 		{
 			double clock = 0;
-			double avg = 0;
-			double maxRollover = 1;
+			double period = 0;
+			double divisor = 1;
 			double low, high;
 			uint temp;
 
@@ -1128,9 +1128,9 @@ namespace MiraTix
 				{
 					// The clock indexes are those of U6ConfigTCForm: 4, 12, 48 MHz, then 1, 4,
 					// 12, 48 MHz divided by the divisor, where 0 stands for 256.
-					if (timerCD == 0) maxRollover = 256;
-					else maxRollover = timerCD;
-					switch (Convert.ToInt32(timerCB))
+					if (timerCD == 0) divisor = 256;
+					else divisor = timerCD;
+					switch (timerCB)
 					{
 						case 0:
 							clock = 4e6;
@@ -1142,16 +1142,16 @@ namespace MiraTix
 							clock = 48e6;
 							break;
 						case 3:
-							clock = 1e6 / maxRollover;
+							clock = 1e6 / divisor;
 							break;
 						case 4:
-							clock = 4e6 / maxRollover;
+							clock = 4e6 / divisor;
 							break;
 						case 5:
-							clock = 12e6 / maxRollover;
+							clock = 12e6 / divisor;
 							break;
 						case 6:
-							clock = 48e6 / maxRollover;
+							clock = 48e6 / divisor;
 							break;
 						// An unknown clock base leaves the scaled text unchanged.
 						default:
@@ -1159,8 +1159,8 @@ namespace MiraTix
 					}
 					// The reading is in clock ticks, so dividing by the clock frequency gives
 					// seconds. Example: 48000 ticks at 48 MHz gives 0.001000 sec.
-					avg = val / clock;
-					this.timerScaled[channel].Text = string.Format("{0:F6}", avg) + " sec.";
+					period = val / clock;
+					this.timerScaled[channel].Text = string.Format("{0:F6}", period) + " sec.";
 				}
 			}
 			catch{}

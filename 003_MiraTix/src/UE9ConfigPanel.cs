@@ -325,18 +325,18 @@ namespace MiraTix
             lidtb.Text = ourUE9.localid.ToString();
             // Each address is held as one uint with the first octet in the top byte. For example
             // 0xC0A80164 splits into 192, 168, 1, 100.
-            iptb1.Text = (((uint)ourUE9.ip >> 24) & 0xFF).ToString();
-            iptb2.Text = (((uint)ourUE9.ip >> 16) & 0xFF).ToString();
-            iptb3.Text = (((uint)ourUE9.ip >> 8) & 0xFF).ToString();
-            iptb4.Text = (((uint)ourUE9.ip >> 0) & 0xFF).ToString();
-            sn1.Text = (((uint)ourUE9.subnet >> 24) & 0xFF).ToString();
-            sn2.Text = (((uint)ourUE9.subnet >> 16) & 0xFF).ToString();
-            sn3.Text = (((uint)ourUE9.subnet >> 8) & 0xFF).ToString();
-            sn4.Text = (((uint)ourUE9.subnet >> 0) & 0xFF).ToString();
-            gw1.Text = (((uint)ourUE9.gateway >> 24) & 0xFF).ToString();
-            gw2.Text = (((uint)ourUE9.gateway >> 16) & 0xFF).ToString();
-            gw3.Text = (((uint)ourUE9.gateway >> 8) & 0xFF).ToString();
-            gw4.Text = (((uint)ourUE9.gateway >> 0) & 0xFF).ToString();
+            iptb1.Text = ((ourUE9.ip >> 24) & 0xFF).ToString();
+            iptb2.Text = ((ourUE9.ip >> 16) & 0xFF).ToString();
+            iptb3.Text = ((ourUE9.ip >> 8) & 0xFF).ToString();
+            iptb4.Text = ((ourUE9.ip >> 0) & 0xFF).ToString();
+            sn1.Text = ((ourUE9.subnet >> 24) & 0xFF).ToString();
+            sn2.Text = ((ourUE9.subnet >> 16) & 0xFF).ToString();
+            sn3.Text = ((ourUE9.subnet >> 8) & 0xFF).ToString();
+            sn4.Text = ((ourUE9.subnet >> 0) & 0xFF).ToString();
+            gw1.Text = ((ourUE9.gateway >> 24) & 0xFF).ToString();
+            gw2.Text = ((ourUE9.gateway >> 16) & 0xFF).ToString();
+            gw3.Text = ((ourUE9.gateway >> 8) & 0xFF).ToString();
+            gw4.Text = ((ourUE9.gateway >> 0) & 0xFF).ToString();
             srnumlbl.Text = ourUE9.sernum.ToString();
             patb.Text = ourUE9.porta.ToString();
             pbtb.Text = ourUE9.portb.ToString();
@@ -344,7 +344,7 @@ namespace MiraTix
             cmfwlbl.Text = string.Format("{0:F3}", ourUE9.cmfwver);
             cntfwlbl.Text = string.Format("{0:F3}", ourUE9.cntfwver);
             blfwlbl.Text = string.Format("{0:F3}", ourUE9.blver);
-            dhcb.Checked = (ourUE9.dhcp == 1) ? true : false;
+            dhcb.Checked = (ourUE9.dhcp == 1);
             // Setting Checked raises CheckedChanged only when the value actually changes, so the
             // fields are enabled or disabled explicitly here as well.
             dhcpEnabled(dhcb.Checked);
@@ -355,11 +355,11 @@ namespace MiraTix
         /// </summary>
         private void writevalbtn_Click(object sender, EventArgs e)
         {
-            // Range checks must run before updatedistdev. That method shifts and adds octets with
-            // no bounds, so an octet of 256 would carry into its neighbour: "10","0","0","256"
+            // Range checks must run before updateDisplayDevice. That method shifts and adds octets
+            // with no bounds, so an octet of 256 would carry into its neighbour: "10","0","0","256"
             // packs to 0x0A000100, which reads back as 10.0.1.0.
             if (!ValidateChanges()) return;
-            if (!updatedistdev()) return;
+            if (!updateDisplayDevice()) return;
             if (ourUE9.ip != displayUE9.ip || ourUE9.subnet != displayUE9.subnet
                 || ourUE9.gateway != displayUE9.gateway || ourUE9.localid != displayUE9.localid
                 || ourUE9.porta != displayUE9.porta || ourUE9.portb != displayUE9.portb
@@ -388,7 +388,7 @@ namespace MiraTix
         /// Updates the displayUE9 object with the values that the user has entered into the text fields of this panel.
         /// </summary>
         /// <returns>Returns false if one of the values was not valid.</returns>
-        private bool updatedistdev()
+        private bool updateDisplayDevice()
         {
      
             try
@@ -644,9 +644,10 @@ namespace MiraTix
                 catch (LabJackUDException exp)
                 {
                     // GetNextResult is called until it throws, so this catch is the only way out
-                    // of the loop. Error code 1006 counts as the normal end of the result list;
-                    // any other code reports the error and returns before any reset or re-read.
-                    if ((int)exp.LJUDError != 1006) //We should get a 1006 most likely
+                    // of the loop. NO_MORE_DATA_AVAILABLE counts as the normal end of the result
+                    // list; any other code reports the error and returns before any reset or
+                    // re-read.
+                    if (exp.LJUDError != LJUD.ERROR.NO_MORE_DATA_AVAILABLE) //We should get a 1006 most likely
                     {
                         setPanelError("Error When Making Changes", exp.ToString());
                         return;
@@ -1674,9 +1675,9 @@ namespace MiraTix
             double rL;
             //Communication Configuration
             //Sending a config data request
-            sendBuffer[1] = (byte)(0xF8);               //command byte
-            sendBuffer[2] = (byte)(0x00);               //number of data words
-            sendBuffer[3] = (byte)(0x09);               //configuring extended commands
+            sendBuffer[1] = 0xF8;               //command byte
+            sendBuffer[2] = 0x00;               //number of data words
+            sendBuffer[3] = 0x09;               //configuring extended commands
             // The checksum is given the same 6-byte length that is sent below; the rest of the
             // 16-byte buffer is never transmitted.
             Checksum.extendedChecksum(ref sendBuffer, 6);
@@ -1688,7 +1689,7 @@ namespace MiraTix
             LJUD.eGet(ourUE9.ljhandle, LJUD.IO.RAW_IN, 0, ref rL, recBuffer);
             // A reply whose leading bytes differ from these values throws instead of returning
             // false. The retry loop in setDevice counts that as a communication failure.
-            if (recBuffer[1] != (byte)(0xF8) || recBuffer[2] != 5 || recBuffer[3] != 9)
+            if (recBuffer[1] != 0xF8 || recBuffer[2] != 5 || recBuffer[3] != 9)
             {
                 throw new Exception("Invalid response command bytes");
             }

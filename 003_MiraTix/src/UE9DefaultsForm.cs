@@ -265,8 +265,8 @@ namespace MiraTix
             numTimerEnabled.Leave +=new EventHandler(CommonEventHandlers.NumericUpDown_Leave);
             timerCD.Leave +=new EventHandler(CommonEventHandlers.NumericUpDown_Leave);
 
-            ioStatesArray = new CheckBox[23];
-            ioDirsArray = new CheckBox[23];
+            ioStatesArray = new CheckBox[FIOEIOMIODigitalLines];
+            ioDirsArray = new CheckBox[FIOEIOMIODigitalLines];
             ioStatesArray[0] = iostate00; ioStatesArray[1] = iostate01; ioStatesArray[2] = iostate02; ioStatesArray[3] = iostate03; ioStatesArray[4] = iostate04;
             ioStatesArray[5] = iostate05; ioStatesArray[6] = iostate06; ioStatesArray[7] = iostate07; ioStatesArray[8] = iostate08; ioStatesArray[9] = iostate09;
             ioStatesArray[10] = iostate10; ioStatesArray[11] = iostate11; ioStatesArray[12] = iostate12; ioStatesArray[13] = iostate13; ioStatesArray[14] = iostate14;
@@ -277,7 +277,7 @@ namespace MiraTix
             ioDirsArray[10] = iodir10; ioDirsArray[11] = iodir11; ioDirsArray[12] = iodir12; ioDirsArray[13] = iodir13; ioDirsArray[14] = iodir14;
             ioDirsArray[15] = iodir15; ioDirsArray[16] = iodir16; ioDirsArray[17] = iodir17; ioDirsArray[18] = iodir18; ioDirsArray[19] = iodir19;
             ioDirsArray[20] = iodir20; ioDirsArray[21] = iodir21; ioDirsArray[22] = iodir22; 
-            for (int i = 0; i < 23; i++)
+            for (int i = 0; i < FIOEIOMIODigitalLines; i++)
             {
                 ioDirsArray[i].CheckedChanged += new EventHandler(iodir_CheckedChanged);
                 //Set everything to output so that the iostate checkboxes are all enables.
@@ -682,7 +682,7 @@ namespace MiraTix
             this.enableWD.TabIndex = 34;
             this.enableWD.Text = "Enable Watchdog";
             this.enableWD.UseVisualStyleBackColor = false;
-            this.enableWD.CheckedChanged += new System.EventHandler(this.enableWD_CheckStateChanged);
+            this.enableWD.CheckedChanged += new System.EventHandler(this.enableWD_CheckedChanged);
             // 
             // dac1EnableWD
             // 
@@ -790,7 +790,7 @@ namespace MiraTix
             this.setDAC1WD.TabIndex = 25;
             this.setDAC1WD.Text = "Set DAC1";
             this.setDAC1WD.UseVisualStyleBackColor = false;
-            this.setDAC1WD.CheckedChanged += new System.EventHandler(this.setDAC1WD_CheckStateChanged);
+            this.setDAC1WD.CheckedChanged += new System.EventHandler(this.setDAC1WD_CheckedChanged);
             // 
             // setDAC0WD
             // 
@@ -803,7 +803,7 @@ namespace MiraTix
             this.setDAC0WD.TabIndex = 24;
             this.setDAC0WD.Text = "Set DAC0";
             this.setDAC0WD.UseVisualStyleBackColor = false;
-            this.setDAC0WD.CheckedChanged += new System.EventHandler(this.setDAC0WD_CheckStateChanged);
+            this.setDAC0WD.CheckedChanged += new System.EventHandler(this.setDAC0WD_CheckedChanged);
             // 
             // setDIOBWD
             // 
@@ -816,7 +816,7 @@ namespace MiraTix
             this.setDIOBWD.TabIndex = 23;
             this.setDIOBWD.Text = "Set DIO B";
             this.setDIOBWD.UseVisualStyleBackColor = false;
-            this.setDIOBWD.CheckedChanged += new System.EventHandler(this.setDIOBWD_CheckStateChanged);
+            this.setDIOBWD.CheckedChanged += new System.EventHandler(this.setDIOBWD_CheckedChanged);
             // 
             // resetComWD
             // 
@@ -897,7 +897,7 @@ namespace MiraTix
             this.setDIOAWD.TabIndex = 16;
             this.setDIOAWD.Text = "Set DIO A";
             this.setDIOAWD.UseVisualStyleBackColor = false;
-            this.setDIOAWD.CheckedChanged += new System.EventHandler(this.setDIOAWD_CheckStateChanged);
+            this.setDIOAWD.CheckedChanged += new System.EventHandler(this.setDIOAWD_CheckedChanged);
             // 
             // resetConWD
             // 
@@ -2766,15 +2766,15 @@ namespace MiraTix
             //Delegate stuff
             // Create the delegate.
             MethodInvoker getValues;
-            bool[] pdir = new bool[23];
-            bool[] pst = new bool[23];
+            bool[] pdir = new bool[FIOEIOMIODigitalLines];
+            bool[] pst = new bool[FIOEIOMIODigitalLines];
 
             if (this.InvokeRequired)
             {
                 // Create an instance of the delegate.
                 getValues = delegate
                 {
-                    for (int j = 0; j < 23; j++)
+                    for (int j = 0; j < FIOEIOMIODigitalLines; j++)
                     {
                         pdir[j] = ioDirsArray[j].Checked;
                         pst[j] = ioStatesArray[j].Checked;
@@ -2787,7 +2787,7 @@ namespace MiraTix
             }
             else
             {
-                for (i = 0; i < 23; i++)
+                for (i = 0; i < FIOEIOMIODigitalLines; i++)
                 {
                     pdir[i] = ioDirsArray[i].Checked;
                     pst[i] = ioStatesArray[i].Checked;
@@ -2795,7 +2795,7 @@ namespace MiraTix
             }
 
             //Try setting the directions and states
-            for (i = 0; i < 23; i++)
+            for (i = 0; i < FIOEIOMIODigitalLines; i++)
             {
                 ioDirs[i] = pdir[i];
                 ioStates[i] = pst[i];
@@ -2817,7 +2817,7 @@ namespace MiraTix
             }
             else
             {
-                for (int i = 0; i < 23; i++)
+                for (int i = 0; i < FIOEIOMIODigitalLines; i++)
                 {
                     ioDirsArray[i].Checked = ioDirs[i];
                     ioStatesArray[i].Checked = ioStates[i];
@@ -2839,7 +2839,7 @@ namespace MiraTix
             // Create the delegate.
             MethodInvoker getValues;
             int pnt = 0, ptcb = 0, ptcd = 0;
-            bool[] pce = new bool[2];
+            bool[] pce = new bool[COUNTERS];
             int[] ptm = new int[TIMERS];
             int[] ptv = new int[TIMERS];
 
@@ -3109,12 +3109,12 @@ namespace MiraTix
         //Effects: sets error to a relevant message if fail
         private bool getDefaultValues()
         {
-            bool[] dirs = new bool[23];
-            bool[] states = new bool[23];
+            bool[] dirs = new bool[FIOEIOMIODigitalLines];
+            bool[] states = new bool[FIOEIOMIODigitalLines];
 
             if (ourUE9.cntfwver < NEW_DEFAULTS_FW_VERSION)
             {
-                byte[] recBuffer = new byte[18];
+                byte[] sendBuffer = new byte[18];
                 byte[] respBuffer = new byte[24];
                 double[] dacOut = new double[2];
                 double junk = 0;
@@ -3122,22 +3122,22 @@ namespace MiraTix
 
                 // The byte-6 flag is left at 0 on this read, so the packet only requests the
                 // current defaults. The write path sets it to 0x06.
-                recBuffer[1] = 0xF8;  //Command byte
-                recBuffer[2] = 0x06;  //Number of data words
-                recBuffer[3] = 0x08;  //Extended command number
+                sendBuffer[1] = 0xF8;  //Command byte
+                sendBuffer[2] = 0x06;  //Number of data words
+                sendBuffer[3] = 0x08;  //Extended command number
 
                 for (int i = 6; i < 18; i++)
                 {
-                    recBuffer[i] = 0;   //No intial value
+                    sendBuffer[i] = 0;   //No intial value
                 }
 
-                Checksum.extendedChecksum(ref recBuffer, 18);
+                Checksum.extendedChecksum(ref sendBuffer, 18);
                 try
                 {
                     // For raw transfers, the value passed in is the byte count to send or receive:
                     // 18 out and 24 back for ControlConfig.
                     junk = 18;
-                    LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_OUT, 0, ref junk, recBuffer);
+                    LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_OUT, 0, ref junk, sendBuffer);
                     junk = 24;
                     LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_IN, 0, ref junk, respBuffer);
                 }
@@ -3182,23 +3182,23 @@ namespace MiraTix
                 {
                     // Dividing by 2^i and masking with 1 extracts bit i, so bit i of the byte maps
                     // to line i. For example, 0x05 marks lines 0 and 2 and leaves the rest clear.
-                    dirs[i] = Convert.ToBoolean((respBuffer[14] / (int)Math.Pow(2, (double)i)) & 1);
-                    states[i] = Convert.ToBoolean((respBuffer[15] / (int)Math.Pow(2, (double)i)) & 1);
-                    dirs[i + 8] = Convert.ToBoolean((respBuffer[16] / (int)Math.Pow(2, (double)i)) & 1);
-                    states[i + 8] = Convert.ToBoolean((respBuffer[17] / (int)Math.Pow(2, (double)i)) & 1);
+                    dirs[i] = Convert.ToBoolean((respBuffer[14] / (int)Math.Pow(2, i)) & 1);
+                    states[i] = Convert.ToBoolean((respBuffer[15] / (int)Math.Pow(2, i)) & 1);
+                    dirs[i + 8] = Convert.ToBoolean((respBuffer[16] / (int)Math.Pow(2, i)) & 1);
+                    states[i + 8] = Convert.ToBoolean((respBuffer[17] / (int)Math.Pow(2, i)) & 1);
                     if (i < 4)
                     {
                         // CIO shares one byte: directions sit in bits 4-7 and states in bits 0-3.
                         // For example, 0x31 makes CIO0 and CIO1 outputs with CIO0 high.
-                        dirs[i + 16] = Convert.ToBoolean((respBuffer[18] / (int)Math.Pow(2, (double)(i + 4))) & 1);
-                        states[i + 16] = Convert.ToBoolean((respBuffer[18] / (int)Math.Pow(2, (double)i)) & 1);
+                        dirs[i + 16] = Convert.ToBoolean((respBuffer[18] / (int)Math.Pow(2, i + 4)) & 1);
+                        states[i + 16] = Convert.ToBoolean((respBuffer[18] / (int)Math.Pow(2, i)) & 1);
                     }
                     if (i < 3)
                     {
                         // MIO uses the same split as CIO, but only bits 4-6 and 0-2 matter because
                         // there are three MIO lines.
-                        dirs[i + 20] = Convert.ToBoolean((respBuffer[19] / (int)Math.Pow(2, (double)(i + 4))) & 1);
-                        states[i + 20] = Convert.ToBoolean((respBuffer[19] / (int)Math.Pow(2, (double)i)) & 1);
+                        dirs[i + 20] = Convert.ToBoolean((respBuffer[19] / (int)Math.Pow(2, i + 4)) & 1);
+                        states[i + 20] = Convert.ToBoolean((respBuffer[19] / (int)Math.Pow(2, i)) & 1);
                     }
                 }
                 //Set the UI state
@@ -3229,7 +3229,7 @@ namespace MiraTix
             {
                 double[] dacOut;
                 byte[] recBuffer;
-                int tm;
+                int numTimers;
                 int tcd;
 
                 //Dac Outputs and timer/counter information
@@ -3241,94 +3241,94 @@ namespace MiraTix
                 //Set the UI state
                 for(int i = 0; i < 8; i++)
                 {
-                    dirs[i] = Convert.ToBoolean((recBuffer[4] / (int)Math.Pow(2, (double)i)) & 1);
-                    states[i] = Convert.ToBoolean((recBuffer[5] / (int)Math.Pow(2, (double)i)) & 1);
-                    dirs[i+8] = Convert.ToBoolean((recBuffer[6] / (int)Math.Pow(2, (double)i)) & 1);
-                    states[i+8] = Convert.ToBoolean((recBuffer[7] / (int)Math.Pow(2, (double)i)) & 1);
+                    dirs[i] = Convert.ToBoolean((recBuffer[4] / (int)Math.Pow(2, i)) & 1);
+                    states[i] = Convert.ToBoolean((recBuffer[5] / (int)Math.Pow(2, i)) & 1);
+                    dirs[i+8] = Convert.ToBoolean((recBuffer[6] / (int)Math.Pow(2, i)) & 1);
+                    states[i+8] = Convert.ToBoolean((recBuffer[7] / (int)Math.Pow(2, i)) & 1);
                     if (i < 4)
                     {
-                        dirs[i+16] = Convert.ToBoolean((recBuffer[8] / (int)Math.Pow(2, (double)i)) & 1);
-                        states[i+16] = Convert.ToBoolean((recBuffer[9] / (int)Math.Pow(2, (double)i)) & 1);
+                        dirs[i+16] = Convert.ToBoolean((recBuffer[8] / (int)Math.Pow(2, i)) & 1);
+                        states[i+16] = Convert.ToBoolean((recBuffer[9] / (int)Math.Pow(2, i)) & 1);
                     }
                     if (i < 3)
                     {
-                        dirs[i+20] = Convert.ToBoolean((recBuffer[10] / (int)Math.Pow(2, (double)i)) & 1);
-                        states[i+20] = Convert.ToBoolean((recBuffer[11] / (int)Math.Pow(2, (double)i)) & 1);
+                        dirs[i+20] = Convert.ToBoolean((recBuffer[10] / (int)Math.Pow(2, i)) & 1);
+                        states[i+20] = Convert.ToBoolean((recBuffer[11] / (int)Math.Pow(2, i)) & 1);
                     }
                 }
 
                 this.setDirStatesUI(dirs, states);
 
                 //Display the analog values
-                bool[] enab = new bool[2];
+                bool[] countersEn = new bool[COUNTERS];
                 int[] timerModes = new int[TIMERS];
                 int[] timerValues = new int[TIMERS];
                 // Byte 17 of block 0 is passed on as the number of enabled timers. Bits 0 and 1 of
                 // byte 18 become the two counter enables.
-                tm = (int)recBuffer[17];
-                enab[0] = Convert.ToBoolean(recBuffer[18] & 1);
-                enab[1] = Convert.ToBoolean((recBuffer[18] & 2) / 2);
+                numTimers = recBuffer[17];
+                countersEn[0] = Convert.ToBoolean(recBuffer[18] & 1);
+                countersEn[1] = Convert.ToBoolean((recBuffer[18] & 2) / 2);
 
                 //Timer/Counter Outputs
                 if ((this.error = Defaults.getBlock(ourUE9.ljhandle, 1, recBuffer)) != "")
                     return false;
 
-                int pntcb, ptnt;
+                int modeIndex, timerClockBase;
                 // A clock base index of 2 or more has no entry in timerCBBox, so it falls back to
                 // index 0 (750 kHz).
                 if (recBuffer[0] >= 2)
-                    ptnt = 0;
+                    timerClockBase = 0;
                 else
-                    ptnt = (int)recBuffer[0];
-                tcd = (int)recBuffer[1];
+                    timerClockBase = recBuffer[0];
+                tcd = recBuffer[1];
 
-                pntcb = 0;
+                modeIndex = 0;
                 for (int i = 16; i < 29; i += 4)
                 {
                     // Block 1 holds timers 0-3 in 4-byte records at bytes 16, 20, 24 and 28: a
                     // mode byte, then the value's low and high bytes.
-                    int prti = (i - 16) / 4;
+                    int timerNum = (i - 16) / 4;
                     // Mode codes of 14 and above have no list entry and are shown as index 10.
                     // Even timers lack TIMERSTOP (index 9 was removed), so their indices above 9
                     // move down by one. For example, stored mode 10 on timer 2 becomes box index
                     // 9.
                     if (recBuffer[i] >= 14)
-                        pntcb = 10;
+                        modeIndex = 10;
                     else
-                        pntcb = (int)recBuffer[i];
-                    if ((prti % 2) == 0 && pntcb > 9)
-                        pntcb--;
-                    timerModes[(int)prti] = (int)pntcb;
+                        modeIndex = recBuffer[i];
+                    if ((timerNum % 2) == 0 && modeIndex > 9)
+                        modeIndex--;
+                    timerModes[timerNum] = modeIndex;
                     // Timer values are little-endian 16-bit. For example, bytes 0x10, 0x27 give
                     // 10000.
-                    timerValues[(int)prti] = ((int)recBuffer[(i + 1)] + ((int)recBuffer[(i + 2)]) * (int)256);
+                    timerValues[timerNum] = (recBuffer[i + 1] + recBuffer[i + 2] * 256);
                 }
                 if ((this.error = Defaults.getBlock(ourUE9.ljhandle, 2, recBuffer)) != "")
                     return false;
 
-                int pntcb2;
-                pntcb2 = 0;
+                int modeIndex2;
+                modeIndex2 = 0;
                 for (int i = 0; i < 5; i += 4)
                 {
                     // Block 2 carries timers 4 and 5 at bytes 0 and 4, in the same record layout
                     // as block 1.
-                    int prti = (i / 4) + 4;
+                    int timerNum = (i / 4) + 4;
                     if (recBuffer[i] >= 14)
-                        pntcb2 = 10;
+                        modeIndex2 = 10;
                     else
-                        pntcb2 = (int)recBuffer[i];
-                    if ((prti % 2) == 0 && pntcb2 > 9)
-                        pntcb2--;
-                    timerModes[prti] = (int)pntcb2;
-                    timerValues[(int)prti] = ((int)recBuffer[(i + 1)] + ((int)recBuffer[(i + 2)]) * (int)256);
+                        modeIndex2 = recBuffer[i];
+                    if ((timerNum % 2) == 0 && modeIndex2 > 9)
+                        modeIndex2--;
+                    timerModes[timerNum] = modeIndex2;
+                    timerValues[timerNum] = (recBuffer[i + 1] + recBuffer[i + 2] * 256);
                 }
-                this.setTimerCountersUI(tm, enab, ptnt, tcd, timerModes, timerValues);
+                this.setTimerCountersUI(numTimers, countersEn, timerClockBase, tcd, timerModes, timerValues);
 
                 //Convert the DAC base 10
-                dacOut[0] = (int)recBuffer[16] + ((int)recBuffer[17] & 0xF) * 256;
+                dacOut[0] = recBuffer[16] + (recBuffer[17] & 0xF) * 256;
                 dacOut[0] = ((dacOut[0] - dacOffsets[0]) / dacSlopes[0]);
                 this.correctDacValue(ref dacOut[0], false);
-                dacOut[1] = (int)recBuffer[20] + ((int)recBuffer[21] & 0xF) * 256;
+                dacOut[1] = recBuffer[20] + (recBuffer[21] & 0xF) * 256;
                 dacOut[1] = ((dacOut[1] - dacOffsets[1]) / dacSlopes[1]);
                 this.correctDacValue(ref dacOut[1], false);
                 // The DAC enable checkboxes are hidden on this firmware path, so both are reported
@@ -3347,71 +3347,71 @@ namespace MiraTix
         private bool writeDefaultValues()
         {
             double[] dacOut = new double[2];
-            bool[] dacOutType = new bool[2];
-            bool[] dirs = new bool[23];
-            bool[] states = new bool[23];
+            bool[] dacsEn = new bool[2];
+            bool[] dirs = new bool[FIOEIOMIODigitalLines];
+            bool[] states = new bool[FIOEIOMIODigitalLines];
 
             if (ourUE9.cntfwver < NEW_DEFAULTS_FW_VERSION)
             {
-                byte[] recBuffer = new byte[18];
+                byte[] sendBuffer = new byte[18];
                 byte[] respBuffer = new byte[24];
                 double dacConverted = 0, junk = 0;
                 char[] errBuffer = new char[255];
 
-                recBuffer[1] = 0xF8;  //Command byte
-                recBuffer[2] = 0x06;  //Number of data words
-                recBuffer[3] = 0x08;  //Extended command number
+                sendBuffer[1] = 0xF8;  //Command byte
+                sendBuffer[2] = 0x06;  //Number of data words
+                sendBuffer[3] = 0x08;  //Extended command number
 
                 for (int i = 6; i < 18; i++)
                 {
-                    recBuffer[i] = 0;
+                    sendBuffer[i] = 0;
                 }
-                recBuffer[6] = 0x06;    //Write defaults
+                sendBuffer[6] = 0x06;    //Write defaults
 
                 //Set the IO directions and states
                 getDirStatesUI(ref dirs, ref states);
                 for (int i = 0; i < 8; i++)
                 {
-                    recBuffer[8] += (byte)(Convert.ToByte(dirs[i]) * (int)Math.Pow(2, (byte)i));
-                    recBuffer[9] += (byte)(Convert.ToByte(states[i]) * (int)Math.Pow(2, (byte)i));
-                    recBuffer[10] += (byte)(Convert.ToByte(dirs[i + 8]) * (int)Math.Pow(2, (byte)i));
-                    recBuffer[11] += (byte)(Convert.ToByte(states[i + 8]) * (int)Math.Pow(2, (byte)i));
+                    sendBuffer[8] += (byte)(Convert.ToByte(dirs[i]) * (int)Math.Pow(2, i));
+                    sendBuffer[9] += (byte)(Convert.ToByte(states[i]) * (int)Math.Pow(2, i));
+                    sendBuffer[10] += (byte)(Convert.ToByte(dirs[i + 8]) * (int)Math.Pow(2, i));
+                    sendBuffer[11] += (byte)(Convert.ToByte(states[i + 8]) * (int)Math.Pow(2, i));
                     if (i < 4)
                     {
-                        recBuffer[12] += (byte)(Convert.ToByte(dirs[i + 16]) * (int)Math.Pow(2, (byte)(i + 4)));
-                        recBuffer[12] += (byte)(Convert.ToByte(states[i + 16]) * (int)Math.Pow(2, (byte)i));
+                        sendBuffer[12] += (byte)(Convert.ToByte(dirs[i + 16]) * (int)Math.Pow(2, i + 4));
+                        sendBuffer[12] += (byte)(Convert.ToByte(states[i + 16]) * (int)Math.Pow(2, i));
                     }
                     if (i < 3)
                     {
-                        recBuffer[13] += (byte)(Convert.ToByte(dirs[i + 20]) * (int)Math.Pow(2, (byte)(i + 4)));
-                        recBuffer[13] += (byte)(Convert.ToByte(states[i + 20]) * (int)Math.Pow(2, (byte)i));
+                        sendBuffer[13] += (byte)(Convert.ToByte(dirs[i + 20]) * (int)Math.Pow(2, i + 4));
+                        sendBuffer[13] += (byte)(Convert.ToByte(states[i + 20]) * (int)Math.Pow(2, i));
                     }
                 }
 
                 //Set the DAC output and on/off
-                getDacsUI(ref dacOut, ref dacOutType);
+                getDacsUI(ref dacOut, ref dacsEn);
                 //Pass on the enableDACs checkbox values
-                recBuffer[15] += (byte)(Convert.ToInt32(dacOutType[0]) * 128);
-                recBuffer[17] += (byte)(Convert.ToInt32(dacOutType[1]) * 128);
+                sendBuffer[15] += (byte)(Convert.ToInt32(dacsEn[0]) * 128);
+                sendBuffer[17] += (byte)(Convert.ToInt32(dacsEn[1]) * 128);
 
                 //Make sure that the values are right on the edge
                 dacConverted = dacSlopes[0] * (dacOut[0]) + dacOffsets[0];
                 this.correctDacValue(ref dacConverted, true);
-                recBuffer[14] = Convert.ToByte((Convert.ToInt32(dacConverted)) & 255);
+                sendBuffer[14] = Convert.ToByte((Convert.ToInt32(dacConverted)) & 255);
                 // Only the low nibble of the count's upper part fits here, because bit 7 already
                 // holds the enable flag. For example, 564 counts gives 52 in the low byte and 2 in
                 // the nibble.
-                recBuffer[15] += Convert.ToByte((Convert.ToInt32(dacConverted) / 256) & 15);
+                sendBuffer[15] += Convert.ToByte((Convert.ToInt32(dacConverted) / 256) & 15);
                 dacConverted = dacSlopes[1] * (dacOut[1]) + dacOffsets[1];
                 this.correctDacValue(ref dacConverted, true);
-                recBuffer[16] = Convert.ToByte((Convert.ToInt32(dacConverted)) & 255);
-                recBuffer[17] += Convert.ToByte((Convert.ToInt32(dacConverted) / 256) & 15);
+                sendBuffer[16] = Convert.ToByte((Convert.ToInt32(dacConverted)) & 255);
+                sendBuffer[17] += Convert.ToByte((Convert.ToInt32(dacConverted) / 256) & 15);
 
-                Checksum.extendedChecksum(ref recBuffer, 18);
+                Checksum.extendedChecksum(ref sendBuffer, 18);
                 try
                 {
                     junk = 18;
-                    LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_OUT, 0, ref junk, recBuffer);
+                    LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_OUT, 0, ref junk, sendBuffer);
                     junk = 24;
                     LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_IN, 0, ref junk, respBuffer);
                 }
@@ -3457,7 +3457,7 @@ namespace MiraTix
                     LabJackUD.LJUD.ePut(ourUE9.ljhandle, LabJackUD.LJUD.IO.PIN_CONFIGURATION_RESET, 0, 0, 0);
 
                     //Passes DAC UI values to the appropriate arrays
-                    getDacsUI(ref dacOut, ref dacOutType);
+                    getDacsUI(ref dacOut, ref dacsEn);
                     LabJackUD.LJUD.AddRequest(ourUE9.ljhandle, LabJackUD.LJUD.IO.PUT_DAC,
                             0, dacOut[0], 0, 0);
                     LabJackUD.LJUD.AddRequest(ourUE9.ljhandle, LabJackUD.LJUD.IO.PUT_DAC,
@@ -3465,7 +3465,7 @@ namespace MiraTix
 
                     //Passes DIO UI values to the appropriate arrays
                     getDirStatesUI(ref dirs, ref states);
-                    for (int i = 0; i < 23; i++)
+                    for (int i = 0; i < FIOEIOMIODigitalLines; i++)
                     {
                         if (dirs[i])
                         {
@@ -3486,7 +3486,7 @@ namespace MiraTix
 
                     //Set timers and counters
                     numTimers = 0;
-                    countersEn = new bool[2];
+                    countersEn = new bool[COUNTERS];
                     timerClockInput = 0;
                     timerClockDivisor = 0;
                     timerModes = new int[TIMERS];
@@ -3499,8 +3499,8 @@ namespace MiraTix
                         ref timerModes, ref timerValues);
 
                     //Set up the new state
-                    TimerCounter pnh = new TimerCounter(ourUE9.ljhandle, 9);
-                    pnh.setConfig(numTimers, countersEn, 0,
+                    TimerCounter tc = new TimerCounter(ourUE9.ljhandle, (int)LabJackUD.LJUD.DEVICE.UE9);
+                    tc.setConfig(numTimers, countersEn, 0,
                         timerClockInput, timerClockDivisor, timerModes, timerValues);
                 }
                 catch (System.Exception e)
@@ -3566,28 +3566,28 @@ namespace MiraTix
         {
             if (ourUE9.cntfwver < NEW_DEFAULTS_FW_VERSION)
             {
-                byte[] recBuffer = new byte[18];
+                byte[] sendBuffer = new byte[18];
                 byte[] respBuffer = new byte[24];
                 double junk = 0;
                 char[] errBuffer = new char[255];
 
-                recBuffer[1] = 0xF8;  //Command byte
-                recBuffer[2] = 0x06;  //Number of data words
-                recBuffer[3] = 0x08;  //Extended command number
+                sendBuffer[1] = 0xF8;  //Command byte
+                sendBuffer[2] = 0x06;  //Number of data words
+                sendBuffer[3] = 0x08;  //Extended command number
 
                 for (int i = 6; i < 18; i++)
                 {
-                    recBuffer[i] = 0;
+                    sendBuffer[i] = 0;
                 }
                 // On old firmware, factory defaults are written as a write-defaults packet with
                 // every direction, state and DAC field at zero.
-                recBuffer[6] = 0x06;    //Write defaults
+                sendBuffer[6] = 0x06;    //Write defaults
 
-                Checksum.extendedChecksum(ref recBuffer, 18);
+                Checksum.extendedChecksum(ref sendBuffer, 18);
                 try
                 {
                     junk = 18;
-                    LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_OUT, 0, ref junk, recBuffer);
+                    LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_OUT, 0, ref junk, sendBuffer);
                     junk = 24;
                     LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_IN, 0, ref junk, respBuffer);
                 }
@@ -3639,13 +3639,13 @@ namespace MiraTix
         //Effects: sets error to a relevant message if fail
         private bool watchdog(bool readOnly, bool setDefault)
         {
-            byte[] recBuffer = new byte[16];
+            byte[] sendBuffer = new byte[16];
             byte[] respBuffer = new byte[16];
             ushort respChk;
             double junk = 0;
             double tempDouble = 0;
             char[] errBuffer = new char[255];
-            bool resetConWD = false, resetComWD = false;
+            bool resetCon = false, resetCom = false;
             bool[] setDIOWD = new bool[2];
             bool[] setDACWD = new bool[2];
             int timeout = 0;
@@ -3660,68 +3660,68 @@ namespace MiraTix
             {
 
                 //Build the write buffer.
-                recBuffer[1] = 0xF8;    //command byte
-                recBuffer[2] = 0x05;    //Number of data words.
-                recBuffer[3] = 0x09;    //Extended command number.
+                sendBuffer[1] = 0xF8;    //command byte
+                sendBuffer[2] = 0x05;    //Number of data words.
+                sendBuffer[3] = 0x09;    //Extended command number.
                 // Byte 6 is written as zero here; the action and timeout fields follow.
-                recBuffer[6] = 0x00;    //Disable system timeout
+                sendBuffer[6] = 0x00;    //Disable system timeout
 
                 if (setDefault)
                 {
                     //Use hardware default settings
                     for (int i = 7; i < 16; i++)
-                        recBuffer[i] = 0;
+                        sendBuffer[i] = 0;
                     // The factory watchdog setup has no actions set and a timeout of 100 in the
                     // low byte (high byte 0).
-                    recBuffer[8] = 100;
+                    sendBuffer[8] = 100;
                 }
                 else
                 {
                     //Get dio/state lines, dac line, and timeout value 
                     //from the UI.
-                    this.getWatchdogUI(ref resetComWD, ref resetConWD,
+                    this.getWatchdogUI(ref resetCom, ref resetCon,
                         ref setDIOWD, ref setDACWD, ref timeout,
                         ref dioChanWD, ref dioStateWD, ref dacWD,
                         ref dacEnWD);
                     // These action bits are the ones decoded on read: 64 reset control, 32 reset
                     // comm, 16 DIO B, 8 DIO A, 2 DAC1, 1 DAC0.
-                    recBuffer[7] = Convert.ToByte((Convert.ToByte(resetConWD)) * (int)64
-                        + (Convert.ToByte(resetComWD)) * (int)32
-                        + (Convert.ToByte(setDIOWD[1])) * (int)16
-                        + (Convert.ToByte(setDIOWD[0])) * (int)8
-                        + (Convert.ToByte(setDACWD[1])) * (int)2
+                    sendBuffer[7] = Convert.ToByte((Convert.ToByte(resetCon)) * 64
+                        + (Convert.ToByte(resetCom)) * 32
+                        + (Convert.ToByte(setDIOWD[1])) * 16
+                        + (Convert.ToByte(setDIOWD[0])) * 8
+                        + (Convert.ToByte(setDACWD[1])) * 2
                         + (Convert.ToByte(setDACWD[0])));
                     // The timeout is little-endian 16-bit. For example, 300 becomes 44, 1.
-                    recBuffer[8] = Convert.ToByte(timeout & 255);
-                    recBuffer[9]
+                    sendBuffer[8] = Convert.ToByte(timeout & 255);
+                    sendBuffer[9]
                         = Convert.ToByte(timeout / 256);
                     // Bit 7 is the line state and the low bits are the dioList index. For example,
                     // high on index 9 gives 137.
-                    recBuffer[10] =
-                        Convert.ToByte((Convert.ToByte(dioStateWD[0])) * (int)128
+                    sendBuffer[10] =
+                        Convert.ToByte((Convert.ToByte(dioStateWD[0])) * 128
                         + (Convert.ToByte(dioChanWD[0])));
-                    recBuffer[11] =
-                        Convert.ToByte((Convert.ToByte(dioStateWD[1])) * (int)128
+                    sendBuffer[11] =
+                        Convert.ToByte((Convert.ToByte(dioStateWD[1])) * 128
                         + (Convert.ToByte(dioChanWD[1])));
                     // The watchdog DAC values use the same volts-to-counts conversion and 12-bit
                     // clamp as the power-up DACs. Bit 7 of the high byte is the enable.
                     tempDouble = dacSlopes[0] * dacWD[0] + dacOffsets[0];
                     this.correctDacValue(ref tempDouble, true);
-                    recBuffer[12] = Convert.ToByte(Convert.ToUInt32(tempDouble) & 255);
-                    recBuffer[13] = Convert.ToByte(Convert.ToUInt32(dacEnWD[0]) * (uint)128
-                        + ((Convert.ToUInt32(tempDouble) / 256) & (uint)15));
-                    tempDouble = dacSlopes[1] * Convert.ToDouble(dacWD[1]) + dacOffsets[1];
+                    sendBuffer[12] = Convert.ToByte(Convert.ToUInt32(tempDouble) & 255);
+                    sendBuffer[13] = Convert.ToByte(Convert.ToUInt32(dacEnWD[0]) * 128
+                        + ((Convert.ToUInt32(tempDouble) / 256) & 15));
+                    tempDouble = dacSlopes[1] * dacWD[1] + dacOffsets[1];
                     this.correctDacValue(ref tempDouble, true);
-                    recBuffer[14] = Convert.ToByte(Convert.ToInt32(tempDouble) & 255);
-                    recBuffer[15] = Convert.ToByte(Convert.ToUInt32(dacEnWD[1]) * (uint)128
-                        + ((Convert.ToUInt32(tempDouble) / 256) & (uint)15));
+                    sendBuffer[14] = Convert.ToByte(Convert.ToInt32(tempDouble) & 255);
+                    sendBuffer[15] = Convert.ToByte(Convert.ToUInt32(dacEnWD[1]) * 128
+                        + ((Convert.ToUInt32(tempDouble) / 256) & 15));
                 }
 
-                Checksum.extendedChecksum(ref recBuffer, 16);
+                Checksum.extendedChecksum(ref sendBuffer, 16);
                 try
                 {
                     junk = 16;
-                    LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_OUT, 0, ref junk, recBuffer);
+                    LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_OUT, 0, ref junk, sendBuffer);
                     // The watchdog write reply is only 8 bytes, so the checksum below covers 8
                     // bytes.
                     junk = 8;
@@ -3755,16 +3755,16 @@ namespace MiraTix
             }
 
             //Build the read buffer.
-            recBuffer[1] = 0xF8;    //command byte
+            sendBuffer[1] = 0xF8;    //command byte
             // Zero data words makes this a read of the stored watchdog settings. The 6-byte
             // request gets a 16-byte reply.
-            recBuffer[2] = 0x00;    //Number of data words.
-            recBuffer[3] = 0x09;    //Extended command number.
-            Checksum.extendedChecksum(ref recBuffer, 6);
+            sendBuffer[2] = 0x00;    //Number of data words.
+            sendBuffer[3] = 0x09;    //Extended command number.
+            Checksum.extendedChecksum(ref sendBuffer, 6);
             try
             {
                 junk = 6;
-                LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_OUT, 0, ref junk, recBuffer);
+                LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_OUT, 0, ref junk, sendBuffer);
                 junk = 16;
                 LabJackUD.LJUD.eGet(ourUE9.ljhandle, LabJackUD.LJUD.IO.RAW_IN, 0, ref junk, respBuffer);
             }
@@ -3803,22 +3803,22 @@ namespace MiraTix
             //Display values.
 
             //Flags
-            resetConWD = ((respBuffer[7] & 64) != 0) ? true : false;
-            resetComWD = ((respBuffer[7] & 32) != 0) ? true : false;
-            setDIOWD[1] = ((respBuffer[7] & 16) != 0) ? true : false;
-            setDIOWD[0] = ((respBuffer[7] & 8) != 0) ? true : false;
-            setDACWD[1] = ((respBuffer[7] & 2) != 0) ? true : false;
-            setDACWD[0] = ((respBuffer[7] & 1) != 0) ? true : false;
+            resetCon = ((respBuffer[7] & 64) != 0);
+            resetCom = ((respBuffer[7] & 32) != 0);
+            setDIOWD[1] = ((respBuffer[7] & 16) != 0);
+            setDIOWD[0] = ((respBuffer[7] & 8) != 0);
+            setDACWD[1] = ((respBuffer[7] & 2) != 0);
+            setDACWD[0] = ((respBuffer[7] & 1) != 0);
 
             //Timeout Period
             timeout = (respBuffer[8] + respBuffer[9] * 256) > 0 ? (respBuffer[8] + respBuffer[9] * 256) : 1;
 
             //dioChanWD and dioStateWD
-            dioStateWD[0] = ((respBuffer[10] & 0x80) != 0) ? true : false;
+            dioStateWD[0] = ((respBuffer[10] & 0x80) != 0);
             // The channel is the low 5 bits. Values of 23 and above have no dioList entry and are
             // shown as index 0.
             dioChanWD[0] = ((respBuffer[10] & 0x1F) < FIOEIOMIODigitalLines) ? (respBuffer[10] & 0x1F) : 0;
-            dioStateWD[1] = ((respBuffer[11] & 0x80) != 0) ? true : false;
+            dioStateWD[1] = ((respBuffer[11] & 0x80) != 0);
             dioChanWD[1] = ((respBuffer[11] & 0x1F) < FIOEIOMIODigitalLines) ? (respBuffer[11] & 0x1F) : 0;
 
             //DACs
@@ -3826,15 +3826,15 @@ namespace MiraTix
             tempDouble = ((tempDouble - dacOffsets[0]) / dacSlopes[0]);
             this.correctDacValue(ref tempDouble, false);
             dacWD[0] = tempDouble;
-            dacEnWD[0] = ((respBuffer[13] & 128) != 0) ? true : false;
+            dacEnWD[0] = ((respBuffer[13] & 128) != 0);
             tempDouble = (respBuffer[14] + (respBuffer[15] & 0x0F) * 256);
             tempDouble = ((tempDouble - dacOffsets[1]) / dacSlopes[1]);
             this.correctDacValue(ref tempDouble, false);
             dacWD[1] = tempDouble;
-            dacEnWD[1] = ((respBuffer[15] & 128) != 0) ? true : false;
+            dacEnWD[1] = ((respBuffer[15] & 128) != 0);
 
             //Set values in UI
-            this.setWatchdogUI(resetComWD, resetConWD, setDIOWD, setDACWD, timeout,
+            this.setWatchdogUI(resetCom, resetCon, setDIOWD, setDACWD, timeout,
                     dioChanWD, dioStateWD, dacWD, dacEnWD);
 
             return true;
@@ -3870,7 +3870,7 @@ namespace MiraTix
         private int getTimerClockBase()
         {
             // SelectedIndex is -1 with no selection, which falls into the default case and throws.
-            switch (Convert.ToInt32(timerCBBox.SelectedIndex))
+            switch (timerCBBox.SelectedIndex)
             {
                 case 0:
                     return Convert.ToInt32(LabJackUD.LJUD.TIMERCLOCKS.KHZ750);
@@ -3891,7 +3891,7 @@ namespace MiraTix
             int j;
             for (i = 0; i < (int)numTimerEnabled.Value; i++)
             {
-                j = Convert.ToInt32(timerModeBox[i].SelectedIndex);
+                j = timerModeBox[i].SelectedIndex;
                 // This is the inverse of the index shift done on read: even timers have no
                 // TIMERSTOP entry, so indices above 8 step up one to line up with the full mode
                 // list.
@@ -3972,7 +3972,7 @@ namespace MiraTix
         {
             // This only acts when the state actually changes, so a timer that is already enabled
             // keeps its value and mode defaults.
-            if (timer >= 0 && timer < 6 && timerModeBox[timer].Enabled != enable)
+            if (timer >= 0 && timer < TIMERS && timerModeBox[timer].Enabled != enable)
             {
                 timerLabel[timer].Enabled = enable;
                 timerModeBox[timer].Enabled = enable;
@@ -4172,7 +4172,7 @@ namespace MiraTix
         {
             // All 23 direction boxes share one handler; the sender's index chooses which state box
             // to enable.
-            for (int i = 0; i < 23; i++)
+            for (int i = 0; i < FIOEIOMIODigitalLines; i++)
             {
                 if ((CheckBox)sender == ioDirsArray[i])
                     iodirCheck(i);
@@ -4214,7 +4214,7 @@ namespace MiraTix
             this.checkDigital();
         }
 
-        private void enableWD_CheckStateChanged(object sender, System.EventArgs e)
+        private void enableWD_CheckedChanged(object sender, System.EventArgs e)
         {
             //Enable everything else in the control (everything should start off un-checked)
             timeoutDWLabel.Enabled = enableWD.Checked;
@@ -4247,13 +4247,13 @@ namespace MiraTix
             }
             // These handlers are run directly so that each sub-control's enabled state follows its
             // own action box after the master toggle.
-            this.setDIOAWD_CheckStateChanged(null, null);
-            this.setDIOBWD_CheckStateChanged(null, null);
-            this.setDAC0WD_CheckStateChanged(null, null);
-            this.setDAC1WD_CheckStateChanged(null, null);
+            this.setDIOAWD_CheckedChanged(null, null);
+            this.setDIOBWD_CheckedChanged(null, null);
+            this.setDAC0WD_CheckedChanged(null, null);
+            this.setDAC1WD_CheckedChanged(null, null);
         }
 
-        private void setDIOAWD_CheckStateChanged(object sender, System.EventArgs e)
+        private void setDIOAWD_CheckedChanged(object sender, System.EventArgs e)
         {
             //If the watchdog is enabled, then it's legal to enable the controls
             //if the box is checked.
@@ -4264,7 +4264,7 @@ namespace MiraTix
             }
         }
 
-        private void setDIOBWD_CheckStateChanged(object sender, System.EventArgs e)
+        private void setDIOBWD_CheckedChanged(object sender, System.EventArgs e)
         {
             if (enableWD.Checked == true)
             {
@@ -4273,7 +4273,7 @@ namespace MiraTix
             }
         }
 
-        private void setDAC0WD_CheckStateChanged(object sender, System.EventArgs e)
+        private void setDAC0WD_CheckedChanged(object sender, System.EventArgs e)
         {
             if (enableWD.Checked == true)
             {
@@ -4282,7 +4282,7 @@ namespace MiraTix
             }
         }
 
-        private void setDAC1WD_CheckStateChanged(object sender, System.EventArgs e)
+        private void setDAC1WD_CheckedChanged(object sender, System.EventArgs e)
         {
             if (enableWD.Checked == true)
             {

@@ -418,7 +418,7 @@ namespace MiraTix
 						// This runs once per form. The window has no timer or counter controls,
 						// so timers and counters are turned off. A failure is only logged and is
 						// not retried.
-						TimerCounter tc = new TimerCounter(this.handle, 9);
+						TimerCounter tc = new TimerCounter(this.handle, (int)LabJack.LabJackUD.LJUD.DEVICE.UE9);
 						tc.timerCounterConfig(0, new bool[] { false, false }, 0);
 					}
 					catch (Exception ex)
