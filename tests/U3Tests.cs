@@ -12,7 +12,7 @@ using static MiraTix.Tests.Panels;
 namespace MiraTix.Tests
 {
 	/// <summary>
-	/// The U3 jobs of issue 5, through U3ConfigPanel and the windows it opens, then the rules they
+	/// The U3 jobs, through U3ConfigPanel and the windows it opens, then the rules they
 	/// rest on. Units (tests/devices.txt): 320001001 hw 1.21 / fw 1.10 (old defaults path),
 	/// 320001002 hw 1.30 / fw 1.46, high voltage (new defaults path).
 	/// </summary>

@@ -9,7 +9,7 @@ using static MiraTix.Tests.Panels;
 namespace MiraTix.Tests
 {
 	/// <summary>
-	/// Job 3 of issue 6: U6ConfigPanel's "Config. Defaults" opens U6DefaultsForm, then the rules
+	/// U6ConfigPanel's "Config. Defaults" opens U6DefaultsForm, then the rules
 	/// it rests on. Units (tests/devices.txt): 360001001 U6 Pro, 360001002 U6. The writing tests
 	/// use the plain U6 and put it back as it starts (Restore).
 	/// </summary>

@@ -10,7 +10,7 @@ using static MiraTix.Tests.Panels;
 namespace MiraTix.Tests
 {
 	/// <summary>
-	/// The U6 jobs 1, 2 and 4 of issue 6, through U6ConfigPanel and the windows it opens, then the
+	/// The U6 jobs, through U6ConfigPanel and the windows it opens, then the
 	/// rules they rest on. Units (tests/devices.txt): 360001001 U6 Pro, 360001002 U6, both hw 2.00,
 	/// fw 1.43.
 	/// </summary>

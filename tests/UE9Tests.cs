@@ -11,7 +11,7 @@ using static MiraTix.Tests.Panels;
 namespace MiraTix.Tests
 {
 	/// <summary>
-	/// The UE9 jobs of issue 7, through UE9ConfigPanel and the windows it opens, then the rules they
+	/// The UE9 jobs, through UE9ConfigPanel and the windows it opens, then the rules they
 	/// rest on. Units (tests/devices.txt): 270001001 USB only, control firmware 1.97 (old defaults
 	/// path); 270001002 Pro, USB and Ethernet at 127.0.0.1, control firmware 2.13 (new path).
 	/// </summary>
